@@ -1,0 +1,4 @@
+namespace Shared {
+    internal partial class ResourceLoader {
+    }
+}
