@@ -59,7 +59,7 @@ namespace SemiCompLib.PreProcessing {
                     this.MP_RHS_Welded(aProfile);
                     return;
                 }
-                if ((aProfile.RHS_finish == ERHS_finishing.hotfinished)) {
+                if ((aProfile.RHS_finish == ERHS_finishing.hotrolled)) {
                     this.MP_RHS_HotFinished(aProfile);
                     return;
                 }
@@ -467,7 +467,7 @@ namespace SemiCompLib.PreProcessing {
             double d = a.f_yield;
             double i = (b - (2d * c));
 
-            if ((a.CHS_finish == ECHS_finishing.hotfinished)) {
+            if ((a.CHS_finish == ECHS_finishing.hotrolled)) {
                 if ((d < 4.6e+08)) {
                     this.alphaYY = 0.21;
                     this.alphaZZ = 0.21;

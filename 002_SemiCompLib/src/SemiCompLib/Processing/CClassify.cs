@@ -39,7 +39,7 @@ namespace SemiCompLib.Processing
                 case ECrossSection_Type.CHS:
                     res_data = Chs_CircularHollowSection(aInput, aValues); 
                     break;
-                case ECrossSection_Type.IPE:
+                case ECrossSection_Type.IH:
                     res_data = ih_IPESection(aInput, aValues); 
                     break;
             }
@@ -197,7 +197,7 @@ namespace SemiCompLib.Processing
             }
             else if (alpha_comp > 0.5)
             {
-                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Ec3)
+                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
                 {
                     limit_h1 = 396 * m_epsilon / (13 * alpha_comp - 1);
                     limit_h2 = 456 * m_epsilon / (13 * alpha_comp - 1);
@@ -219,7 +219,7 @@ namespace SemiCompLib.Processing
                 }
                 else if (alpha_bend > 0.5)
                 {
-                    if (aInput.CS_Res_Method == ECrossSection_Res_Method.Ec3)
+                    if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
                     {
                         limit_w1 = 396 * m_epsilon / (13 * alpha_bend - 1);
                         limit_w2 = 456 * m_epsilon / (13 * alpha_bend - 1);
@@ -241,7 +241,7 @@ namespace SemiCompLib.Processing
             // limit class 3 for the height walls
             if (psi_height > -1)
             {
-                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Ec3)
+                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
                 {
                     if (m_useSigmaEd)
                         limit_h3 = 42 * m_epsilon_sigma / (0.67 + 0.33 * psi_height);					// limit class 3 walls under bending
@@ -295,7 +295,7 @@ namespace SemiCompLib.Processing
             double psi_width = (sigma_N + sigma_My - sigma_Mz * (c_width / width)) / (sigma_N + sigma_My + sigma_Mz * (c_width / width));     // stress ratio
             if (psi_width > -1.0)
             {
-                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Ec3)
+                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
                 {
                     if (m_useSigmaEd)
                         limit_w3 = 42 * m_epsilon_sigma / (0.67 + 0.33 * psi_width);					// limit class 3 walls under bending
@@ -335,7 +335,7 @@ namespace SemiCompLib.Processing
                     else
                         class_width = 1;
                 }
-                else if (sigma_N + sigma_My + sigma_Mz * (c_width / height) >= 0)
+                else if (sigma_N + sigma_My + sigma_Mz * (c_width / width) >= 0)
                     class_width = 3;
                 else if (ct_width <= limit_w3)
                     class_width = 3;
@@ -401,7 +401,7 @@ namespace SemiCompLib.Processing
             }
             else if (alpha_comp > 0.5)
             {
-                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Ec3)
+                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
                 {
                     limit_web_1 = 396 * m_epsilon / (13 * alpha_comp - 1);
                     limit_web_2 = 456 * m_epsilon / (13 * alpha_comp - 1);
@@ -460,7 +460,7 @@ namespace SemiCompLib.Processing
             double psi_web = (sigma_N - sigma_My * (c_web / height)) / (sigma_N + sigma_My * (c_web / height));
             if (psi_web > -1.0)
             {
-                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Ec3)
+                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
                 {
                     if (m_useSigmaEd)
                         limit_web_3 = 42 * m_epsilon_sigma / (0.67 + 0.33 * psi_web);					// limit class 3 for walls under bending
@@ -856,7 +856,7 @@ namespace SemiCompLib.Processing
                 if (h_point <= -0.5 * dw)
                     alpha = 1;
                 else if (h_point < 0.5 * dw)
-                    alpha = (dw * 0.5 + h_point) / dw;
+                    alpha = (dw * 0.5 - h_point) / dw;
                 else
                     alpha = 0;
             }

@@ -95,8 +95,8 @@ namespace SemiCompLib.Processing
 			double aUtil = 0;//Initialization for result
 			
 			//Calculate utilization     
-			if(aInput.CS_Type == ECrossSection_Type.Ijoust){
-				if(aInput.CS_Res_Method == ECrossSection_Res_Method.EC3){
+			if(aInput.CS_Type == ECrossSection_Type.IH){
+				if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
 					aUtil = Execute_IH_MN_Interaction_Check_EC3();
 				}
 				else if(aInput.CS_Res_Method == ECrossSection_Res_Method.Semicomp){
@@ -105,7 +105,7 @@ namespace SemiCompLib.Processing
 			}//end IH
 			
 			if(ECrossSection_Type.RHS == aInput.CS_Type){//RHS
-				if(aInput.CS_Res_Method == ECrossSection_Res_Method.EC3){
+				if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
 					aUtil = Execute_RHS_MN_Interaction_Check_EC3();
 				}
 				else if(aInput.CS_Res_Method == ECrossSection_Res_Method.Semicomp){
@@ -214,7 +214,7 @@ namespace SemiCompLib.Processing
 			double uf=0;
 			Init_CS_Load(aLoad);
 			
-			if(aInput.CS_Type == ECrossSection_Type.Ijoust){
+			if(aInput.CS_Type == ECrossSection_Type.IH){
 				Init_IH_Values(aInput,aProfile,aClass,aLoad);
 				double nn = Execute_Axial_Check();
 				double mn_y = Execute_strongAxis_Bending_Check();
@@ -254,7 +254,7 @@ namespace SemiCompLib.Processing
 			Init_CS_Load(aLoad);
 			
 			//Caluculate section resistance
-			if(aInput.CS_Type == ECrossSection_Type.Ijoust){
+			if(aInput.CS_Type == ECrossSection_Type.IH){
 				Init_IH_Values(aInput, aProfile, aClass, aLoad);
 				double u_Axial = Execute_Axial_Check();
 				double u_strongAxis = Execute_strongAxis_Bending_Check();
@@ -313,7 +313,7 @@ namespace SemiCompLib.Processing
 			// The worse of web and flange class governs the interaction formulas.
 			this.csClass = Math.Max(aClass.Class_web,aClass.Class_flange);//class
 			this.area = aProfile.Area;
-			if(aInput.IH_finish == EFinishing_Type.Hot){
+			if(aInput.IH_finish == EIH_finishing.rolled){
 				// Hot-rolled shear area subtracts the flanges and adds back web plus root radii
 				// times flange thickness.
 				this.Av_z = (area - 2.0*IH_Width*IH_Tflange + (IH_Tweb + 2.0*IH_Radius)*IH_Tflange);
@@ -340,7 +340,7 @@ namespace SemiCompLib.Processing
 			rk = new CS_Resistance_Values();
 			// An unmatched method leaves rk all zero, so N_Rd, My_Rd and Mz_Rd become 0 and every
 			// later check divides by zero.
-			if(aInput.CS_Res_Method == ECrossSection_Res_Method.EC3){
+			if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
 				rk = CSRes_EC3.Calculate_CrossSectionResistance(aInput,aProfile,aClass,aLoad);
 			}
 			else if(aInput.CS_Res_Method == ECrossSection_Res_Method.Semicomp){
@@ -405,7 +405,7 @@ namespace SemiCompLib.Processing
 			//Resistance_Value
 			CS_Resistance_Values rk;
 			rk = new CS_Resistance_Values();
-			if(aInput.CS_Res_Method == ECrossSection_Res_Method.EC3){
+			if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
 				rk = CSRes_EC3.Calculate_CrossSectionResistance(aInput,aProfile,aClass,aLoad);
 			}
 			else if(aInput.CS_Res_Method == ECrossSection_Res_Method.Semicomp){
@@ -444,7 +444,7 @@ namespace SemiCompLib.Processing
 			
 			CS_Resistance_Values rk;
 			rk = new CS_Resistance_Values();
-			if(aInput.CS_Res_Method == ECrossSection_Res_Method.EC3){
+			if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
 				rk = CSRes_EC3.Calculate_CrossSectionResistance(aInput,aProfile,aClass,aLoad);
 			}
 			else if(aInput.CS_Res_Method == ECrossSection_Res_Method.Semicomp){

@@ -37,7 +37,7 @@ namespace SemiCompLib.Processing
 			
 			
 			//Bending resistance with class 3 web, version EC3
-			if(aInput.CS_Type == ECrossSection_Type.Ijoust){			
+			if(aInput.CS_Type == ECrossSection_Type.IH){			
 				// A class-3 web with class 1–2 flanges gets a resistance between elastic and
 				// plastic, but only for pure strong-axis bending with no axial force and no
 				// weak-axis moment.

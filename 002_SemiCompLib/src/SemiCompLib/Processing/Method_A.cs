@@ -27,14 +27,14 @@ namespace SemiCompLib.Processing
             double mZRk = aSystem.MzRk / aInput.gamma_M0;
             double wYRk = aSystem.MyRk / aInput.f_yield;
             double wZRk = aSystem.MzRk / aInput.f_yield;
-            if (aInput.Torsion_restrained || (aInput.CS_Type == ECrossSection_Type.ECST_Closed))
+            if (aInput.Torsion_restrained || (aInput.CS_Type != ECrossSection_Type.IH))
             {
                 mCrit = double.PositiveInfinity;
                 aLT = 0.0;
             }
             else
             {
-                if (aInput.Mcrit_Method == EMcrit_Method.EMM_Auto)
+                if (aInput.Mcrit_Method == EMcrit_Method.LTBeam)
                 {
                     mCrit = Get_LTBeamMcr.GetLTB_Mcrit_UniformBending(aInput, aValue);
                 }
@@ -56,7 +56,7 @@ namespace SemiCompLib.Processing
             // Torsion-restrained or closed sections get an infinite limit, so the first branch
             // below is always taken for them. Their lambda0 is also zero, because mCrit is
             // infinite.
-            double lambda0Limit = aInput.Torsion_restrained || (aInput.CS_Type == ECrossSection_Type.ECST_Closed) ? double.PositiveInfinity : (0.2 * Math.Sqrt(c1) * Math.Pow(((1 - (nEd / aSystem.Ncr_z)) * (1 - (nEd / aSystem.Ncr_TorF))), 0.25));
+            double lambda0Limit = aInput.Torsion_restrained || (aInput.CS_Type != ECrossSection_Type.IH) ? double.PositiveInfinity : (0.2 * Math.Sqrt(c1) * Math.Pow(((1 - (nEd / aSystem.Ncr_z)) * (1 - (nEd / aSystem.Ncr_TorF))), 0.25));
             if (lambda0 <= lambda0Limit)
             {
                 cmy = cmy0;
@@ -113,7 +113,7 @@ namespace SemiCompLib.Processing
                 wY = Math.Min((aValue.W_y_pl / aValue.W_y_el), 1.5);
                 wZ = Math.Min((aValue.W_z_pl / aValue.W_z_el), 1.5);
             }
-            else if (aInput.CS_Res_Method == ECrossSection_Res_Method.ECRM_Effective_Widths)
+            else if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
             {
                 // With effective widths no plastic reserve is used, so wY - 1 and wZ - 1 are zero.
                 wY = wZ = 1;
@@ -129,7 +129,7 @@ namespace SemiCompLib.Processing
             double nPl = nEd / ((aValue.Area * aInput.f_yield) / aInput.gamma_M0);
             // Same condition as for aLT and mCrit: there is no lateral-torsional contribution for
             // these sections.
-            if (aInput.Torsion_restrained || (aInput.CS_Type == ECrossSection_Type.ECST_Closed))
+            if (aInput.Torsion_restrained || (aInput.CS_Type != ECrossSection_Type.IH))
             {
                 bLT = 0.0;
                 cLT = 0.0;
@@ -165,7 +165,7 @@ namespace SemiCompLib.Processing
             else
             {
                 // For effective widths the C factors are fixed constants, not computed.
-                if (aInput.CS_Res_Method == ECrossSection_Res_Method.ECRM_Effective_Widths)
+                if (aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode)
                 {
                     cYY = 1.0;
                     cYZ = 0.6;
@@ -183,7 +183,7 @@ namespace SemiCompLib.Processing
             // All sections use the full formulas, except class 3 and 4 sections designed with
             // effective widths. Those use the reduced forms in the else branch, which have no C
             // divisors or 0.6*sqrt(w) terms, except kZZ.
-            if (aSystem.MemberClass == 1 || (aSystem.MemberClass == 2) || (aInput.CS_Res_Method != ECrossSection_Res_Method.ECRM_Effective_Widths))
+            if (aSystem.MemberClass == 1 || (aSystem.MemberClass == 2) || (aInput.CS_Res_Method != ECrossSection_Res_Method.Eurocode))
             {
                 // Each k factor is cm times the mu factor over the amplification term (1 - N/Ncr)
                 // and the matching C factor. The strong-axis moment terms also carry cmLT.

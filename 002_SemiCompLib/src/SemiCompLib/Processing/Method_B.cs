@@ -1,7 +1,6 @@
 using System;
 using SemiCompLib.DataClasses;
 using SemiCompLib.PreProcessing;
-using SemiCompLib.DataClasses.General;
 namespace SemiCompLib.Processing
 {
 	//----------------------------------------------------------------------------------------------------//
@@ -293,7 +292,7 @@ namespace SemiCompLib.Processing
 				// Option Abfrage
 				ECrossSection_Res_Method value=aInput.CS_Res_Method;
 				#region Resultant Method Switch
-				while(value==ECrossSection_Res_Method.method2)
+				while(value==ECrossSection_Res_Method.Eurocode)
 				{
 					kfk_yyy(Cmzz);
 					kfk_yzz(CmLT);
@@ -301,7 +300,7 @@ namespace SemiCompLib.Processing
 					kfk_zzz(CmLT);
 					break;
 				}
-				while(value==ECrossSection_Res_Method.method1)
+				while(value==ECrossSection_Res_Method.Semicomp)
 				{
 					kfk_yy(Cmzz);
 					kfk_yz(CmLT);
@@ -414,7 +413,7 @@ namespace SemiCompLib.Processing
 		/// </summary>
 		private void kfk_zy(double aCmy, double aCmz)
 		{
-			if(InputData.Torsion_restrained || InputData.CS_Type != ECrossSection_Type.Rolled)
+			if(InputData.Torsion_restrained || InputData.CS_Type != ECrossSection_Type.IH)
 			{
 				// k_zy = 0.6 * k_yy
 				kfk_yy(aCmy);
@@ -444,7 +443,7 @@ namespace SemiCompLib.Processing
 
 		private void kfk_zyy(double aCmy, double aCmz)
 		{
-			if(InputData.Torsion_restrained || InputData.CS_Type != ECrossSection_Type.Rolled)
+			if(InputData.Torsion_restrained || InputData.CS_Type != ECrossSection_Type.IH)
 			{
 				// k_zy = 0.8 * k_yy
 				kfk_yyy(aCmy);
@@ -467,7 +466,7 @@ namespace SemiCompLib.Processing
 
 			// Rolled sections use the coefficients 2*Lambda_z - 0.6 and 1.4; all others use
 			// Lambda_z - 0.2 and 0.8.
-			if (ECrossSection_Type.Rolled == InputData.CS_Type)
+			if (ECrossSection_Type.IH == InputData.CS_Type)
 			{
 				Klammercase1 = aCmz * (1 + (2 * SystemData.Lambda_z - 0.6) * NfHelper / (SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1));
 				Klammercase2 = aCmz * (1 + 1.4 * NfHelper / (SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1));

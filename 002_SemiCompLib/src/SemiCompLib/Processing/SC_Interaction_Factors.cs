@@ -1,6 +1,5 @@
 using SemiCompLib.Processing; //SemiCompLib
 using SemiCompLib.DataClasses; //SemiCompLib
-using SemiCompLib.DataClasses.General; // SemiCompLib
 
 namespace SemiCompLib.Processing
 {
