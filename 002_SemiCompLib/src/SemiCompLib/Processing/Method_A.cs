@@ -81,14 +81,12 @@ namespace SemiCompLib.Processing
                 // The lower bound of 1 keeps cmLT from ever reducing the strong-axis factors.
                 cmLT = Math.Max((((cmy * cmy) * aLT) / Math.Sqrt((1 - (nEd / aSystem.Ncr_z)) * (1 - (nEd / aSystem.Ncr_tor)))), 1);
             }
-            // This is an else-if, so when both axes qualify only the strong axis is reset. The
-            // weak-axis reset runs only when the strong-axis condition is false.
             if (aInput.StrongBending_restrained || ((aSystem.My_Ed == 0)))
             {
                 cmy = 1;
                 cmy0 = 1;
             }
-            else if (aInput.WeakBending_restrained || ((aSystem.Mz_Ed == 0)))
+            if (aInput.WeakBending_restrained || ((aSystem.Mz_Ed == 0)))
             {
                 cmz = 1;
                 cmz0 = 1;
