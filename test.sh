@@ -4,4 +4,4 @@ set -e
 cd "$(dirname "$0")"
 dotnet build SemiComp.slnx -c Release
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a mono "$runner" tests/SemiComp.Tests/bin/Release/net48/SemiComp.Tests.dll
+xvfb-run -a mono "$runner" tests/SemiComp.Tests/bin/Release/net48/SemiComp.Tests.dll -noshadow

@@ -34,6 +34,24 @@ namespace SemiComp_ {
 
 
         /// <summary>
+        /// Reading counterpart of WriteDoubleToCell: the texts "inf." and "NaN." read back as
+        /// infinity and NaN, an empty cell as 0.
+        /// </summary>
+        public static double GetCellValueAsDouble(Microsoft.Office.Tools.Excel.Worksheet aWorksheet, string aRange) {
+            object value = GetCellValue(aWorksheet, aRange);
+            if (infinity.Equals(value))
+                return double.PositiveInfinity;
+            if (NaN.Equals(value))
+                return double.NaN;
+            try {
+                return Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+            }
+            catch (InvalidCastException) {
+                return 0;
+            }
+        }
+
+        /// <summary>
         /// Schreibe arg in Zelle. Abfangen von illegalen Double-Werten: If double.IsInfinity, schreibe den String "inf.".
         /// If double.IsNaN schreibe den String "NaN.".
         /// </summary>

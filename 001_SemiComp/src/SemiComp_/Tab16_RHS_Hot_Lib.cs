@@ -6,7 +6,6 @@ namespace SemiComp_ {
     using Microsoft.Office.Tools.Excel;
     using Microsoft.Office.Interop.Excel;
     using Excel = Microsoft.Office.Interop.Excel;
-    using Office = Microsoft.Office.Core;
 
     [Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObjectAttribute(8)]
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]

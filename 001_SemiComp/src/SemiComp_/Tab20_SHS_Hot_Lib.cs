@@ -4,7 +4,6 @@ namespace SemiComp_ {
     using Microsoft.Office.Tools.Excel;
     using Microsoft.Office.Interop.Excel;
     using Excel = Microsoft.Office.Interop.Excel;
-    using Office = Microsoft.Office.Core;
 
     public sealed partial class Tab20_SHS_Hot_Lib {
         private object missing = System.Type.Missing;

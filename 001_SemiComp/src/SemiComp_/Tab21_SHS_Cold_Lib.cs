@@ -4,7 +4,6 @@ namespace SemiComp_ {
     using Microsoft.Office.Tools.Excel;
     using Microsoft.Office.Interop.Excel;
     using Excel = Microsoft.Office.Interop.Excel;
-    using Office = Microsoft.Office.Core;
 
     public sealed partial class Tab21_SHS_Cold_Lib {
         private object missing = System.Type.Missing;

@@ -304,6 +304,8 @@ namespace SemiComp_
         #region Starting of UserCode
         private void Tabelle1_Startup(object sender, EventArgs e)
         {
+            // Read once: each selection below fires handlers that write the store anew.
+            int[] storedIndices = SheetRegistry.SelectionStore.GetStoredIndices();
             ManualMcritRadio.Checked = true;
             // ..............................................
             //Choose Application:
@@ -317,17 +319,17 @@ namespace SemiComp_
                 "7. Define your own calculation scenario"};
 
             //CS-Type
-            SectionTypeCombo.SelectedIndex = SheetRegistry.SelectionStore.GetStoredIndices()[0];
+            SectionTypeCombo.SelectedIndex = storedIndices[0];
             //Finishing
-            FinishingCombo.SelectedIndex = SheetRegistry.SelectionStore.GetStoredIndices()[1];
+            FinishingCombo.SelectedIndex = storedIndices[1];
             //Profile
-            ProfileSizeCombo.SelectedIndex = SheetRegistry.SelectionStore.GetStoredIndices()[2];
+            ProfileSizeCombo.SelectedIndex = storedIndices[2];
             //Steel Grade
-            SteelGradeCombo.SelectedIndex = SheetRegistry.SelectionStore.GetStoredIndices()[3];
+            SteelGradeCombo.SelectedIndex = storedIndices[3];
             //N_Fork
-            NForkCombo.SelectedIndex = SheetRegistry.SelectionStore.GetStoredIndices()[4];
+            NForkCombo.SelectedIndex = storedIndices[4];
             //w_e,n
-            WeldEffectCombo.SelectedIndex = SheetRegistry.SelectionStore.GetStoredIndices()[5];
+            WeldEffectCombo.SelectedIndex = storedIndices[5];
 
 
         }
@@ -1072,7 +1074,7 @@ namespace SemiComp_
             {
                 if (AutoMcritRadio.Checked == true)
                 {
-                    inputData.SetMcritMethod(EMcrit_Method.Automatic);
+                    inputData.SetMcritMethod(EMcrit_Method.LTBeam);
                 }
             }
             

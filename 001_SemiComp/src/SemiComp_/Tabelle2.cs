@@ -245,7 +245,7 @@ namespace SemiComp_
 
             SheetRegistry.PrimarySheet.GetLoadValues();
             SheetRegistry.PrimarySheet.GetSystemValues();
-            int choice  = SheetRegistry.PrimarySheet.CrossSectionTypeBox.SelectedIndex;
+            int choice  = SheetRegistry.PrimarySheet.SectionTypeCombo.SelectedIndex;
             switch(choice)
             {
                 case 0:
@@ -269,14 +269,14 @@ namespace SemiComp_
             SInput_Data sInputData_local = SheetRegistry.PrimarySheet.InputData;
 
             if (this.InteractionMethodBox.SelectedIndex == 0)
-                sInputData_local.SetInteractionMethod(EInteraction_Method.iM_linear_kFactors);
+                sInputData_local.SetInteractionMethod(EInteraction_Method.AnnexA_Method1);
             else if (this.InteractionMethodBox.SelectedIndex == 1)
-                sInputData_local.SetInteractionMethod(EInteraction_Method.iM_constant_kFactors);
+                sInputData_local.SetInteractionMethod(EInteraction_Method.AnnexB_Method2);
 
             if (this.CrossSectionResBox.SelectedIndex == 0)
-                sInputData_local.SetCS_Res_Method(ECrossSection_Res_Method.CS_Res_Method_Automatic);
+                sInputData_local.SetCS_Res_Method(ECrossSection_Res_Method.Eurocode);
             else if (this.CrossSectionResBox.SelectedIndex == 1)
-                sInputData_local.SetCS_Res_Method(ECrossSection_Res_Method.CS_Res_Method_Manual);
+                sInputData_local.SetCS_Res_Method(ECrossSection_Res_Method.Semicomp);
 
             #endregion
 
@@ -288,11 +288,11 @@ namespace SemiComp_
             stclass.SetSystemProperties(sInputData_local, my_CS_Calc);
 
             double M_crit_local = 0;
-            if (sInputData_local.Torsion_restrained || sInputData_local.CS_Type != ECrossSection_Type.CS_Type_IHCS) // if HCS or torsion-restrained: set infinite critical moment
+            if (sInputData_local.Torsion_restrained || sInputData_local.CS_Type != ECrossSection_Type.IH) // if HCS or torsion-restrained: set infinite critical moment
                 M_crit_local = double.PositiveInfinity;
-            else if (SheetRegistry.PrimarySheet.AutoMcritButton.Checked) // AUTO-mode
+            else if (SheetRegistry.PrimarySheet.AutoMcritRadio.Checked) // AUTO-mode
                 M_crit_local = Get_LTBeamMcr.GetLTB_Mcrit(sInputData_local, my_CS_Calc);
-            else if (SheetRegistry.PrimarySheet.ManualMcritButton.Checked) // MANUAL-mode
+            else if (SheetRegistry.PrimarySheet.ManualMcritRadio.Checked) // MANUAL-mode
                 M_crit_local = SheetRegistry.PrimarySheet.GetManual_Mcrit();
 
 
@@ -349,7 +349,7 @@ namespace SemiComp_
             double U_Eq_08_NS_local = MC_check.CheckLateralBuckling_weakAxis();
 
             double U_Eq_08_LT_mod_local;
-            if (sInputData_local.CS_Type != ECrossSection_Type.CS_Type_IHCS || sInputData_local.Torsion_restrained) // not really for HCS...
+            if (sInputData_local.CS_Type != ECrossSection_Type.IH || sInputData_local.Torsion_restrained) // not really for HCS...
                 U_Eq_08_LT_mod_local = 0;
             else
                 U_Eq_08_LT_mod_local = MC_check.Check_LateralTBuckling_modified();
@@ -424,7 +424,7 @@ namespace SemiComp_
             CExcelHelper.WriteDoubleToCell(this, "B74", mcData.Alpha_LT);
             CExcelHelper.WriteDoubleToCell(this, "B75", mcData.Lambda_LT);
 
-            if (sInputData_local.CS_Type == ECrossSection_Type.CS_Type_IHCS)
+            if (sInputData_local.CS_Type == ECrossSection_Type.IH)
             {
                 CExcelHelper.WriteDoubleToCell(this, "B76", mcData.Chi_LT_mod);
                 CExcelHelper.WriteDoubleToCell(this, "B77", mcData.f_mod);

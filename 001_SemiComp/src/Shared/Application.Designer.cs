@@ -177,7 +177,7 @@ namespace Shared {
             }
         }
         
-        internal static global::SemiComp_.Tabelle3 ThirdSheet {
+        internal static global::SemiComp_.Tabelle3 SelectionStore {
             get {
                 return _Tabelle3;
             }

@@ -14,5 +14,17 @@ namespace Shared {
                 EmbeddedBytes = ResourceLoader.ReadAllBytes(stream);
             }
         }
+
+        /// <summary>
+        /// The string hidden under number N. The resource that holds them isn't shipped, so this is
+        /// the placeholder "#N"; the workbook data names its ranges by these placeholders.
+        /// </summary>
+        internal static string GetString(int aNumber) {
+            return "#" + aNumber;
+        }
+
+        internal static string ad(int aNumber) {
+            return GetString(aNumber);
+        }
     }
 }
