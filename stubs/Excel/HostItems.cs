@@ -140,6 +140,17 @@ namespace Microsoft.Office.Tools.Excel.Controls
             Name = name;
             container.HostControls.Add(this);
         }
+
+        /// <summary>
+        /// .NET Framework, which Excel runs, deselects a list whose data source is removed, so
+        /// SelectedIndexChanged fires; Mono's ComboBox empties it without the event.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (DataSource == null && SelectedIndex != -1)
+                SelectedIndex = -1;
+            base.OnDataSourceChanged(e);
+        }
     }
 
     public class CheckBox : System.Windows.Forms.CheckBox

@@ -27,7 +27,6 @@ namespace SemiComp.Tests
 
             Host.Open(path);
             Host.Start(typeof(SemiComp_.Tabelle1).Assembly);
-            Host.CreateWindow();
             var main = Shared.SheetRegistry.PrimarySheet;
             AtStart = new[] { main.SectionTypeCombo.SelectedIndex, main.FinishingCombo.SelectedIndex,
                 main.ProfileSizeCombo.SelectedIndex, main.SteelGradeCombo.SelectedIndex,

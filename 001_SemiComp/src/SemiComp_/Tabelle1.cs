@@ -669,7 +669,7 @@ namespace SemiComp_
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
                 string[] hotRolled = new string[120];
-                for (int i = 0; i < 119; i++)
+                for (int i = 0; i < 120; i++)
                 {
                     hotRolled[i] = Convert.ToString(objValues[i + 1, 1]);
                 }
@@ -739,7 +739,7 @@ namespace SemiComp_
 
 
                 string[] Table092 = new string[142];
-                for (int i = 0; i < 106; i++)
+                for (int i = 0; i < 142; i++)
                 {
                     Table092[i] = String.Format(EmbeddedData.ad(2932), Convert.ToString(objValues[i + 1, 1]));
                 }
