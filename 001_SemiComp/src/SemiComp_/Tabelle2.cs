@@ -509,7 +509,7 @@ namespace SemiComp_
         {
             int SizeOfLoads = Loading_per_x.Count;            
             Tabelle12 CalcPro_sheet = SheetRegistry.TwelfthSheet;
-            Microsoft.Office.Interop.Excel.Range Range_Util_Result = CalcPro_sheet.get_Range("B133", Type.Missing);
+            Microsoft.Office.Interop.Excel.Range Range_Util_Result = CalcPro_sheet.get_Range("B133:H193", Type.Missing);
 
             double[,] ValuesToWrite = new double[SizeOfLoads,7];
             for (int i = 0; i < SizeOfLoads; i++)
