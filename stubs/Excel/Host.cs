@@ -227,8 +227,6 @@ namespace ExcelHost
                 tabs.TabPages.Add(page);
             }
             window.Controls.Add(tabs);
-            Data.Changed += (s, e) => tabs.SelectedTab?.Controls.OfType<DataGridView>().ToList().ForEach(g => g.Invalidate());
-            tabs.SelectedIndexChanged += (s, e) => tabs.SelectedTab?.Controls.OfType<DataGridView>().ToList().ForEach(g => g.Invalidate());
             return window;
         }
 
@@ -239,6 +237,11 @@ namespace ExcelHost
             grid.Columns[0].Width = 240;
             for (int c = 0; c < grid.ColumnCount; c++) grid.Columns[c].HeaderText = Area.ColumnName(c + 1);
             grid.RowCount = Math.Max(sheet.RowCount, 30);
+            Data.Changed += (s, e) =>
+            {
+                grid.RowCount = Math.Max(sheet.RowCount, grid.RowCount);
+                grid.Invalidate();
+            };
             grid.RowPostPaint += (s, e) => TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), grid.Font, e.RowBounds.Location + new System.Drawing.Size(4, 4), grid.ForeColor);
             grid.CellValueNeeded += (s, e) => e.Value = Sheet.Format(sheet.ValueAt(e.RowIndex + 1, e.ColumnIndex + 1));
             grid.CellValuePushed += (s, e) =>
@@ -252,7 +255,7 @@ namespace ExcelHost
         /// <summary>Shows the window until the user closes it, then shuts the host items down.</summary>
         public static void Run()
         {
-            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.ToString(), e.Exception.GetType().Name);
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, e.Exception.GetType().Name);
             Application.Run(CreateWindow());
             items.ForEach(i => i.OnShutdown());
         }
