@@ -92,7 +92,7 @@ namespace SemiComp.Tests
 
             main.SectionTypeCombo.SelectedIndex = 0;
             main.FinishingCombo.SelectedIndex = 1;
-            Assert.Equal(0, main.ProfileSizeCombo.Items.Count);
+            Assert.Empty(main.ProfileSizeCombo.Items);
         }
 
         string SelectProfileAndName(int type, int finishing, int profile)
