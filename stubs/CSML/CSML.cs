@@ -1,12 +1,11 @@
 // Stand-in for the CSML matrix library, which no package registry serves. It holds only the
 // members that the PNA_Iteration code calls: a matrix of complex numbers with 1-based indices,
-// of which only the real parts are used.
+// of which only the real parts are held.
 namespace CSML
 {
     public class Complex
     {
         public double Re;
-        public double Im;
 
         public Complex(double real)
         {
@@ -15,7 +14,7 @@ namespace CSML
 
         public static Complex operator -(Complex z)
         {
-            return new Complex(-z.Re) { Im = -z.Im };
+            return new Complex(-z.Re);
         }
     }
 
