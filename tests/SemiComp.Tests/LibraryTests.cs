@@ -96,10 +96,15 @@ namespace SemiComp.Tests
             Assert.Equal(188 / 5.53, sc.Ctw_max_Cl2, 6);
             Assert.Equal(38.0, sc.Ctw_max_Cl3, 6);
             Assert.Equal(3, sc.Class_web);
+
+            // 900 kN with small biaxial moments: the neutral axis lies in a flange, the web is wholly compressed.
+            var biaxial = Classify(Ipe300(ECrossSection_Res_Method.Eurocode), -900e3, 50e3, 10e3);
+            Assert.Equal(1, biaxial.alpha_w, 9);
+            Assert.Equal(2, biaxial.Class_web);
         }
 
         [Fact]
-        public void RhsHeightWallsUnderTensionAndBiaxialBendingAreLessThanHalfCompressed()
+        public void RhsWallsUnderTensionAndBiaxialBendingAreClassifiedByTheirCompressedPart()
         {
             var input = Member(355e6, 3, 0);
             input.Set_RHS_Properties(ERHS_finishing.hotrolled, 0.3, 0.2, 0.01);
@@ -108,6 +113,14 @@ namespace SemiComp.Tests
             double compression = Classify(input, -300e3, 100e3, 20e3).alpha_w;
             Assert.InRange(tension, 0, 0.5);
             Assert.InRange(compression, 0.5, 1);
+            // Tension-dominated: the neutral axis lies in the compressed width wall.
+            Assert.Equal(0, Classify(input, 900e3, 50e3, 10e3).alpha_w, 9);
+
+            // Welded 200 high x 400 wide x 5: the slender width walls (c/t = 78) end in tension, so class 3.
+            var wide = Member(355e6, 3, 0);
+            wide.Set_RHS_Properties(ERHS_finishing.welded, 0.2, 0.4, 0.005);
+            wide.SetCS_Res_Method(ECrossSection_Res_Method.Eurocode);
+            Assert.Equal(3, Classify(wide, 100e3, 5e3, 2e3).Class_flange);
         }
 
         [Fact]

@@ -52,6 +52,7 @@ namespace PNA_Iteration
         public PlasticNeutralAxis CalculatePlasticNeutralAxis_IH()
         {
             PlasticNeutralAxis PNAResult = new PlasticNeutralAxis();
+            Result = null;
             //Eingabe Materialkennwerte (für künftige Weiterentwicklung bereits vorgesehen)
             double Fy = 235E+6;
 
@@ -104,11 +105,6 @@ namespace PNA_Iteration
             // applies to values already scaled by Fy.
             while (Math.Abs(t_n * M_y_abs - N_y_abs * t_y) >= 0.1 || Math.Abs(t_z * M_y_abs - t_y * M_z_abs) >= 0.1 || Math.Abs(t_n * M_z_abs - N_y_abs * t_z) >= 0.1)
             {
-                // This is the signed distance of the corner (correct_y, correct_x) from the
-                // current line. It is only the opening value for one end of the offset bracket,
-                // and the branches below overwrite it with the offset.
-                double flange_displacement_z_rotated = correct_y * Math.Cos(PNAResult.Alpha + 0.5 * Math.PI) + correct_x * Math.Sin(PNAResult.Alpha + 0.5 * Math.PI) - PNAResult.P_hesse;
-
                 //Iteration für Lage PNA in Abhängigkeit von der Hauptbelastung (Momentenausmitte)
                 //Variablenbelegung für Iteration
                 double q_pna_m_z = 0.0;
@@ -154,6 +150,10 @@ namespace PNA_Iteration
                 Console.WriteLine(RHSResult.A_Normal);
 
                 //Änderung PNA
+                // This is the distance of the corner (correct_y, correct_x) from the line through
+                // the centroid at the angle just found. It is only the opening value for one end
+                // of the offset bracket, and the branches below overwrite it with the offset.
+                double flange_displacement_z_rotated = correct_y * Math.Cos(PNAResult.Alpha + 0.5 * Math.PI) + correct_x * Math.Sin(PNAResult.Alpha + 0.5 * Math.PI);
                 double x_pna_q_p = 0.0;
                 switch (main_moment)
                 {
@@ -272,6 +272,7 @@ namespace PNA_Iteration
         public PlasticNeutralAxis CalculatePlasticNeutralAxis_RHS()
         {
             PlasticNeutralAxis PNAResult = new PlasticNeutralAxis();
+            Result = null;
             //Eingabe Materialkennwerte (für künftige Weiterentwicklung bereits vorgesehen)
             double Fy = 235E+6;
 
@@ -316,8 +317,6 @@ namespace PNA_Iteration
             // tolerance of 0.1.
             while (Math.Abs(t_n * M_y_abs - N_y_abs * t_y) >= 0.1 || Math.Abs(t_z * M_y_abs - t_y * M_z_abs) >= 0.1 || Math.Abs(t_n * M_z_abs - N_y_abs * t_z) >= 0.1)
             {
-                double flange_displacement_z_rotated = correct_y * Math.Cos(PNAResult.Alpha + 0.5 * Math.PI) + correct_x * Math.Sin(PNAResult.Alpha + 0.5 * Math.PI) - PNAResult.P_hesse;
-
                 //Iteration für Lage PNA in Abhängigkeit von der Hauptbelastung (Momentenausmitte)
                 //Variablenbelegung für Iteration
                 double q_pna_m_z = 0.0;
@@ -352,6 +351,7 @@ namespace PNA_Iteration
                 Console.WriteLine(RHSResult.A_Normal);
 
                 //Änderung PNA
+                double flange_displacement_z_rotated = correct_y * Math.Cos(PNAResult.Alpha + 0.5 * Math.PI) + correct_x * Math.Sin(PNAResult.Alpha + 0.5 * Math.PI);
                 double x_pna_q_p = 0.0;
                 switch (main_moment)
                 {
