@@ -138,7 +138,48 @@ namespace SemiComp.Tests
                 // Eurocode class 2: W_pl; semi-compact class 3: W_pl at c/t = 34.0 down to W_el at 38.
                 double share = method == ECrossSection_Res_Method.Eurocode ? 0 : (classes.ct_w - 188 / 5.53) / (38 - 188 / 5.53);
                 Assert.Equal((values.W_y_pl - share * (values.W_y_pl - values.W_y_el)) * 235e6, check.My_Rk, 3);
+                Assert.Equal((300 - 2 * 10.7) / 7.1, check.HwTw, 9);   // web depth h - 2 t_f over t_w
             }
+
+            // RHS 400 x 150 x 4 in pure bending: class-3 webs, class-2 flanges; both webs lose their part
+            // beyond 20 eps t (beta = h - 3t = 388 mm). Turned on its side, the same holds for M_z.
+            double deduction = 2 * (0.004 * 0.388 * 0.388 / 4 - 20 * 0.004 * 0.004 * 0.388);
+            foreach (bool turned in new[] { false, true })
+            {
+                var rhs = Member(235e6, 3, 0);
+                rhs.Set_RHS_Properties(ERHS_finishing.hotrolled, turned ? 0.15 : 0.4, turned ? 0.4 : 0.15, 0.004);
+                rhs.SetCS_Res_Method(ECrossSection_Res_Method.Eurocode);
+                var rhsValues = new CCrossSection_Values(rhs);
+                var bending = new SCrossSectionLoad_Data();
+                bending.SetCS_Load(0, turned ? 0 : 100e3, turned ? 100e3 : 0, 0, 0);
+                var rhsCheck = new CSCheck();
+                rhsCheck.ExecuteAutomated_CSCheck_ReturnUtil(rhs, rhsValues, bending, Classify(rhs, 0, bending.My_Ed, bending.Mz_Ed));
+                double wPl = turned ? rhsValues.W_z_pl : rhsValues.W_y_pl;
+                Assert.Equal((wPl - deduction) * 235e6, turned ? rhsCheck.Mz_Rk : rhsCheck.My_Rk, 3);
+            }
+        }
+
+        [Fact]
+        public void RhsUtilisationFactorScalesTheLoadUpToTheInteractionLimit()
+        {
+            // RHS 300 x 200 x 10, S355, n = 0.6 with small moments: a 10% growth step passes N_Rd first.
+            var input = Member(355e6, 3, 0);
+            input.Set_RHS_Properties(ERHS_finishing.hotrolled, 0.3, 0.2, 0.01);
+            input.SetCS_Res_Method(ECrossSection_Res_Method.Eurocode);
+            var values = new CCrossSection_Values(input);
+            double nRd = values.Area * 355e6, myRd = values.W_y_pl * 355e6, mzRd = values.W_z_pl * 355e6;
+            var load = new SCrossSectionLoad_Data();
+            load.SetCS_Load(-0.6 * nRd, 0.02 * myRd, 0.01 * mzRd, 0, 0);
+            var classes = Classify(input, load.N_Ed, load.My_Ed, load.Mz_Ed);
+            double factor = new CSCheck().ExecuteAutomated_CSCheck_ReturnUFactor(input, values, load, classes);
+            Assert.True(factor > 0.6);
+            var limit = new SCrossSectionLoad_Data();
+            limit.SetCS_Load(load.N_Ed / factor, load.My_Ed / factor, load.Mz_Ed / factor, 0, 0);
+            Assert.Equal(1, new CSCheck().ExecuteAutomated_CSCheck_ReturnUtil(input, values, limit, classes), 5);
+
+            // n = 0.96 is past 1/sqrt(1.13): the exponent stays at its cap of 6, and 0.2 M_pl about each axis fails.
+            load.SetCS_Load(-0.96 * nRd, 0.2 * myRd, 0.2 * mzRd, 0, 0);
+            Assert.True(new CSCheck().ExecuteAutomated_CSCheck_ReturnUtil(input, values, load, classes) > 1);
         }
 
         [Fact]

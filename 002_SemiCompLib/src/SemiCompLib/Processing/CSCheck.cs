@@ -151,11 +151,12 @@ namespace SemiCompLib.Processing
 					// reached after about 8 passes.
 					while(current_util <= 1.0){
 						// Each trial scales the fields, evaluates, then divides back so the stored
-						// loads stay unscaled between trials.
+						// loads stay unscaled between trials. The interaction formulas hold below
+						// the axial resistance; a scaled load at or past it is over 1.
 						N_Ed = N_Ed*Factor;
 						My_Ed = My_Ed*Factor;
 						Mz_Ed = Mz_Ed*Factor;
-						current_util = Calculate_Utilization(aInput,aLoad);
+						current_util = Execute_Axial_Check() < 1 ? Calculate_Utilization(aInput,aLoad) : double.PositiveInfinity;
 						N_Ed = N_Ed/Factor;
 						My_Ed = My_Ed/Factor;
 						Mz_Ed = Mz_Ed/Factor;
@@ -179,7 +180,7 @@ namespace SemiCompLib.Processing
 				N_Ed = N_Ed*X_mid;
 				My_Ed = My_Ed*X_mid;
 				Mz_Ed = Mz_Ed*X_mid;
-				current_util = Calculate_Utilization(aInput,aLoad);
+				current_util = Execute_Axial_Check() < 1 ? Calculate_Utilization(aInput,aLoad) : double.PositiveInfinity;
 				N_Ed = N_Ed/X_mid;
 				My_Ed = My_Ed/X_mid;
 				Mz_Ed = Mz_Ed/X_mid;
@@ -309,7 +310,7 @@ namespace SemiCompLib.Processing
 			}
 			// Web slenderness limit 72*epsilon/eta, e.g. fy = 2.35e8 gives 72/1.2 = 60.
 			hwTw_lim = (72.0*CalculateLambda(aInput.f_yield))/eta;
-			this.hwTw = ((IH_Height - 2.0*IH_Tweb)/IH_Tweb);
+			this.hwTw = ((IH_Height - 2.0*IH_Tflange)/IH_Tweb);
 			// The worse of web and flange class governs the interaction formulas.
 			this.csClass = Math.Max(aClass.Class_web,aClass.Class_flange);//class
 			this.area = aProfile.Area;
@@ -586,7 +587,7 @@ namespace SemiCompLib.Processing
 				double nz = Math.Min(Mz_Rd*(1-(n_Rk))/(1-0.5*alpha_f),Mz_Rd);
 				// Exponent 1.66/(1 - 1.13 n^2), capped at 6; e.g. n = 0.5 gives 1.66/0.7175, about
 				// 2.31.
-				double beta = Math.Min(1.66/(1.0 - 1.13*Math.Pow(Math.Abs(N_Ed/N_Rd),2.0)),6.0); 
+				double beta = Math.Min(1.66/Math.Max(1.0 - 1.13*Math.Pow(Math.Abs(N_Ed/N_Rd),2.0),0),6.0); 
 				u = Math.Pow(My_Ed/n,beta)+Math.Pow(Mz_Ed/nz,beta);
 			}
 			else if(csClass == 3){
@@ -673,13 +674,13 @@ namespace SemiCompLib.Processing
 				double np = Math.Min((My_Rd*(1.0 - n_Rk)/(1.0 - 0.5*alpha_w)),My_Rd);
 				double nz = Math.Min((Mz_Rd*(1.0 - n_Rk)/(1.0 - 0.5*alpha_f)),Mz_Rd);
 				// The same 1.66/(1 - 1.13 n^2) exponent as the EC3 form, capped at 6.
-				double alpha = Math.Min(1.66/(1.0 - 1.13*n_Rk*n_Rk),6.0);
+				double alpha = Math.Min(1.66/Math.Max(1.0 - 1.13*n_Rk*n_Rk,0),6.0);
 				u = Math.Pow((Math.Abs(My_Ed)/np),alpha) + Math.Pow((Math.Abs(Mz_Ed)/nz),alpha);
 			}//end if class 1&2
 			else if(csClass == 3){
 				double np = My_Rd*(1.0-n_Rk);
 				double nz = Mz_Rd*(1.0-n_Rk);
-				double alpha = Math.Min(1.66/(1.0 - 1.13*n_Rk*n_Rk),6.0);
+				double alpha = Math.Min(1.66/Math.Max(1.0 - 1.13*n_Rk*n_Rk,0),6.0);
 				u = Math.Pow((Math.Abs(My_Ed)/np),alpha) + Math.Pow((Math.Abs(Mz_Ed)/nz),alpha);
 			}//end if class 3
 			else{

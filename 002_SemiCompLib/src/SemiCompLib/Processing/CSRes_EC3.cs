@@ -60,12 +60,12 @@ namespace SemiCompLib.Processing
 			if(aInput.CS_Type == ECrossSection_Type.RHS){
 				if((aClass.Class_flange <=2 && aClass.Class_web ==3)){//RHS web
 					// For the RHS the clear web depth is taken as height minus three wall
-					// thicknesses.
+					// thicknesses; both webs lose their ineffective part.
 					double beta = (aInput.RHS_Height - 3.0*aInput.RHS_T);
 					double lambda_e = Math.Sqrt(2.35E8/aInput.f_yield);
 					if(aCSLoad.My_Ed != 0 && aCSLoad.N_Ed == 0 && aCSLoad.Mz_Ed == 0){
 						if(beta > 80*lambda_e*aInput.RHS_T){
-							rkMy = (aProfile.W_y_pl - aInput.RHS_T*0.25*beta*beta+20.0*lambda_e*aInput.RHS_T*aInput.RHS_T*beta)*aInput.f_yield;
+							rkMy = (aProfile.W_y_pl - 2.0*(aInput.RHS_T*0.25*beta*beta-20.0*lambda_e*aInput.RHS_T*aInput.RHS_T*beta))*aInput.f_yield;
 						}else{
 							rkMy = aProfile.W_y_pl * aInput.f_yield;
 						}
@@ -78,7 +78,7 @@ namespace SemiCompLib.Processing
 					double lambda_e = Math.Sqrt(2.35E8/aInput.f_yield);
 					if(aCSLoad.My_Ed == 0 && aCSLoad.N_Ed == 0 && aCSLoad.Mz_Ed != 0){
 						if(beta > 80.0*lambda_e*aInput.RHS_T){
-							rkMz = (aProfile.W_z_pl - aInput.RHS_T*0.25*beta*beta+20.0*lambda_e*aInput.RHS_T*aInput.RHS_T*beta)*aInput.f_yield;
+							rkMz = (aProfile.W_z_pl - 2.0*(aInput.RHS_T*0.25*beta*beta-20.0*lambda_e*aInput.RHS_T*aInput.RHS_T*beta))*aInput.f_yield;
 						}else{
 							rkMz = aProfile.W_z_pl * aInput.f_yield;
 						}
