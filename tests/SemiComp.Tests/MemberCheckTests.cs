@@ -57,6 +57,25 @@ namespace SemiComp.Tests
         }
 
         [Fact]
+        public void AnnexBKeepsTheMomentTermsAndTakesCmLTFromTheSegments()
+        {
+            // Pure bending: k_yy = C_my = 0.6 (psi = 0), so 6.61 keeps the moment term of the hand calculation.
+            MemberCheck bending = Check(WeldedI(0, 50e3, EInteraction_Method.AnnexB_Method2), 1, 300e3);
+            Assert.Equal(0.6, bending.GetInteraction_Factors.k_yy, 9);
+            Assert.Equal(0.6 * 0.3725719, bending.U_Eq_01, 6);
+
+            // Class 4 takes the class 3 factors: k_yy = C_my (1 + 0.6 lambda_y N / N_b,y,Rd).
+            MemberCheck slender = Check(WeldedI(-200e3, 50e3, EInteraction_Method.AnnexB_Method2), 4, 300e3);
+            Assert.Equal(0.6 * (1 + 0.6 * slender.GetSystemData.Lambda_y * 0.1674582), slender.GetInteraction_Factors.k_yy, 6);
+
+            // Two intermediate restraints, M_y falling from 50 kNm to 0: the first segment (50 to 33.3 kNm) governs.
+            SInput_Data restrained = WeldedI(-200e3, 0, EInteraction_Method.AnnexB_Method2);
+            restrained.SetSystem_properties(235e6, 210e9, 3, 2, false, false, false, 1.0, 1.0);
+            restrained.Set_Loading(-200e3, 50e3, 0, 0, 0, 0, 0, 0, 0, 0);
+            Assert.Equal(0.6 + 0.4 * 2 / 3.0, Check(restrained, 1, 300e3).Method2_Aux.CmLT, 9);
+        }
+
+        [Fact]
         public void InteractionFactorsComeFromTheSelectedAnnex()
         {
             SInput_Data a = WeldedI(-200e3, 50e3, EInteraction_Method.AnnexA_Method1);

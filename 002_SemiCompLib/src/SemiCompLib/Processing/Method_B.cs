@@ -237,10 +237,7 @@ namespace SemiCompLib.Processing
                             }
 
                             Cmyzkurz = kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
-                            // The y-direction factor of odd-count segments uses the member-wide
-                            // end and mid moments held in MzHelper and MayHelper, not the
-                            // segment's own values.
-                            Cmzykurz = kfetch_Cmzz(My_Ed1, MzHelper, MayHelper, Load_Type_q_zmyz);
+                            Cmzykurz = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
                         }
                         else
                         {
@@ -260,7 +257,7 @@ namespace SemiCompLib.Processing
                             { Load_Type_q_zmyz = Load_Type.linear_moment; }
                             else { Load_Type_q_zmyz = Load_Type.distributed_load; }
                             Cmyzkurz = kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
-                            Cmzykurz = kfetch_Cmzz(My_Ed1, MzHelper, MayHelper, Load_Type_q_zmyz);
+                            Cmzykurz = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
                         }
                     }
 
@@ -286,9 +283,9 @@ namespace SemiCompLib.Processing
 				kfk_zz(CmLT);
 				break;
 			}
-			// Class 3 sections pick the formula set from CS_Res_Method; any other value leaves all
-			// k factors at 0.
-			while(value1==3){
+			// Class 3 and 4 sections pick the formula set from CS_Res_Method; any other value leaves
+			// all k factors at 0.
+			while(value1==3 || value1==4){
 				// Option Abfrage
 				ECrossSection_Res_Method value=aInput.CS_Res_Method;
 				#region Resultant Method Switch
@@ -312,14 +309,14 @@ namespace SemiCompLib.Processing
 				break;
 			}
 			#region Zero factors
-				// no bending moment My or no axial force
-				if(aSystem.My_Ed==0 || aSystem.N_Ed==0)
+				// no bending moment My
+				if(aSystem.My_Ed==0)
 				{
 					k_yyField = 0;
 					k_zyField = 0;
 				}
-				// no bending moment Mz or no axial force
-				if(aSystem.Mz_Ed==0 || aSystem.N_Ed==0)
+				// no bending moment Mz
+				if(aSystem.Mz_Ed==0)
 				{
 					k_zzField	= 0;											
 					k_yzField	= 0;
