@@ -65,16 +65,16 @@ namespace SemiCompLib.Processing
 		/// Returns sqrt(235 MPa / fy) with fy in Pa, e.g. fy = 3.55e8 gives about 0.814; a zero fy
 		/// yields 0 instead of a division by zero.
 		/// </summary>
-		private double CalculateLambda(double aValue){
-			double lambda =0;
+		private double CalculateEpsilon(double aValue){
+			double epsilon =0;
 			if(aValue != 0){
-				lambda = Math.Sqrt(2.35E8/aValue);
+				epsilon = Math.Sqrt(2.35E8/aValue);
 			}
 			else{
-				lambda = 0;
+				epsilon = 0;
 			}
 			
-			return lambda;
+			return epsilon;
 		}
 		
 		public double HwTw{
@@ -126,11 +126,6 @@ namespace SemiCompLib.Processing
 		/// </summary>
 		public double GetUtilizationFactor_forInteraction(SInput_Data aInput,SCrossSectionLoad_Data aLoad){
 			double uf = 0;
-			// These absolute values are never read; the scaling acts on the N_Ed, My_Ed and Mz_Ed
-			// fields, not on aLoad.
-			double abs_N_Ed = Math.Abs(aLoad.N_Ed);
-			double abs_My_Ed = Math.Abs(aLoad.My_Ed);
-			double abs_Mz_Ed = Math.Abs(aLoad.Mz_Ed);
 			
 			//Scaling the N, My and Mz until the utilization converges to 1
 			
@@ -309,7 +304,7 @@ namespace SemiCompLib.Processing
 				eta = 1.0;
 			}
 			// Web slenderness limit 72*epsilon/eta, e.g. fy = 2.35e8 gives 72/1.2 = 60.
-			hwTw_lim = (72.0*CalculateLambda(aInput.f_yield))/eta;
+			hwTw_lim = (72.0*CalculateEpsilon(aInput.f_yield))/eta;
 			this.hwTw = ((IH_Height - 2.0*IH_Tflange)/IH_Tweb);
 			// The worse of web and flange class governs the interaction formulas.
 			this.csClass = Math.Max(aClass.Class_web,aClass.Class_flange);//class
@@ -323,15 +318,15 @@ namespace SemiCompLib.Processing
 				this.Av_z = eta*(IH_Height - 2.0*IH_Tflange)*IH_Tweb;
 			}
 			this.Av_y = 2.0*IH_Width*IH_Tflange;
-			this.A_web = IH_Tweb * (IH_Height - 2.0*IH_Tflange);//ZX2
-			this.A_flange = 2.0*IH_Width*IH_Tflange;//ZX2
+			this.A_web = IH_Tweb * (IH_Height - 2.0*IH_Tflange);
+			this.A_flange = 2.0*IH_Width*IH_Tflange;
 			this.Wy_el = aProfile.W_y_el;
-			this.Wz_el = aProfile.W_z_el;//ZX2
+			this.Wz_el = aProfile.W_z_el;
 			this.Wy_pl = aProfile.W_y_pl;
-			this.Wz_pl = aProfile.W_z_pl;//ZX2
+			this.Wz_pl = aProfile.W_z_pl;
 			this.I_yy = aProfile.Iyy;
 			this.I_zz = aProfile.Izz;
-			this.S_flange = IH_Width*IH_Tflange*(IH_Height - IH_Tflange);//ZX2
+			this.S_flange = IH_Width*IH_Tflange*(IH_Height - IH_Tflange);
 			this.fy = aInput.f_yield;
 			// Plastic shear resistance Av*fy/(sqrt(3)*gammaM0).
 			this.vz_pl_Rd = (this.Av_z*this.fy)/(this.gammaM0 * Math.Sqrt(3));
@@ -363,7 +358,6 @@ namespace SemiCompLib.Processing
 			double RHS_Width = aInput.RHS_Width;
 			double RHS_T = aInput.RHS_T;
 			
-			//ZX2
 			this.t_RHS = aInput.RHS_T;
 			double eta;
 			if(aInput.f_yield <= 4.6e8){
@@ -371,14 +365,14 @@ namespace SemiCompLib.Processing
 			}else{
 				eta = 1.0;
 			}
-			this.hwTw_lim = (72.0*CalculateLambda(aInput.f_yield))/eta;
+			this.hwTw_lim = (72.0*CalculateEpsilon(aInput.f_yield))/eta;
 			this.hwTw = ((RHS_Height - 2.0*RHS_T)/RHS_T);
 			this.csClass = Math.Max(aClass.Class_web,aClass.Class_flange);//class
 			this.area = aProfile.Area;
 			// Web and flange area ratios are capped at 0.5 for the reduced plastic moments of the
 			// interaction.
-			this.alpha_w = Math.Min(((this.area)-2.0*(RHS_Width)*(RHS_T))/(this.area),0.5);//ZX2
-			this.alpha_f = Math.Min(((this.area)-2.0*(RHS_Height)*(RHS_T))/(this.area),0.5);//ZX2
+			this.alpha_w = Math.Min(((this.area)-2.0*(RHS_Width)*(RHS_T))/(this.area),0.5);
+			this.alpha_f = Math.Min(((this.area)-2.0*(RHS_Height)*(RHS_T))/(this.area),0.5);
 			// Welded sections use the web shear area with eta; otherwise area is split in
 			// proportion to height and width.
 			if(aInput.RHS_finish == ERHS_finishing.welded){
@@ -394,9 +388,9 @@ namespace SemiCompLib.Processing
 			this.Sy = 0.5 * aProfile.W_y_pl;
 			this.Sz = 0.5 * aProfile.W_z_pl;
 			this.Wy_el = aProfile.W_y_el;
-			this.Wz_el = aProfile.W_z_el;//ZX2
+			this.Wz_el = aProfile.W_z_el;
 			this.Wy_pl = aProfile.W_y_pl;
-			this.Wz_pl = aProfile.W_z_pl;//ZX2
+			this.Wz_pl = aProfile.W_z_pl;
 			this.I_yy = aProfile.Iyy;
 			this.I_zz = aProfile.Izz;
 			this.fy = aInput.f_yield;
@@ -428,17 +422,17 @@ namespace SemiCompLib.Processing
 			this.area = aProfile.Area;
 			
 			// For a circular hollow section the shear area is 2A/pi in both directions.
-			this.Av_z = 2.0*this.area/pi;	//for semicomp, ZX3 check
-			this.Av_y = 2.0*this.area/pi;//ZX3 check
+			this.Av_z = 2.0*this.area/pi;
+			this.Av_y = 2.0*this.area/pi;
 			this.Wy_el = aProfile.W_y_el;
-			this.Wz_el = aProfile.W_z_el;//ZX3
+			this.Wz_el = aProfile.W_z_el;
 			this.Wy_pl = aProfile.W_y_pl;
-			this.Wz_pl = aProfile.W_z_pl;//ZX3
+			this.Wz_pl = aProfile.W_z_pl;
 			this.I_yy = aProfile.Iyy;
 			this.I_zz = aProfile.Izz;
-			this.D_CHS = aInput.CHS_D;//ZX3
+			this.D_CHS = aInput.CHS_D;
 			this.Sy = 0.5 * aProfile.W_y_pl;
-			this.Sz = 0.5 * aProfile.W_z_pl;//ZX3
+			this.Sz = 0.5 * aProfile.W_z_pl;
 			this.fy = aInput.f_yield;
 			this.vz_pl_Rd = (this.Av_z*this.fy)/(this.gammaM0 * Math.Sqrt(3));
 			this.vy_pl_Rd = (this.Av_y * this.fy)/(this.gammaM0 * Math.Sqrt(3));
@@ -546,29 +540,28 @@ namespace SemiCompLib.Processing
 			double u = 0;
 			
 			if(csClass == 1 | csClass == 2){
-				double alpha1,n;
+				double MNz_Rd,MNy_Rd;
 				double alpha = Math.Min((area - A_flange)/area,0.5);
-				double n_Rd = Math.Abs(N_Ed)/N_Rd;
+				double n = Math.Abs(N_Ed)/N_Rd;
 				// The reduced moment about y applies when n exceeds 0.25 or N exceeds half the
 				// web's plastic axial resistance.
-				if(n_Rd > 0.25 | Math.Abs(N_Ed) > (0.5*A_web*fy/gammaM0)){
-					n = Math.Min((My_Rd*(1.0-n_Rd)/(1.0-0.5*alpha)),My_Rd);
+				if(n > 0.25 | Math.Abs(N_Ed) > (0.5*A_web*fy/gammaM0)){
+					MNy_Rd = Math.Min((My_Rd*(1.0-n)/(1.0-0.5*alpha)),My_Rd);
 				}
 				else{
-					n = My_Rd;
+					MNy_Rd = My_Rd;
 				}
-				if(n_Rd > alpha){
+				if(n > alpha){
 					// The weak-axis moment is reduced only once n exceeds alpha, following a
 					// parabola that is 0 at n = 1.
-					alpha1 = Mz_Rd*(1.0 - Math.Pow(((n_Rd - alpha)/(1-alpha)),2.0));
+					MNz_Rd = Mz_Rd*(1.0 - Math.Pow(((n - alpha)/(1-alpha)),2.0));
 				}
 				else{
-					alpha1 = Mz_Rd;
+					MNz_Rd = Mz_Rd;
 				}
 				
 				// Biaxial check with exponent 2 on y and max(5n, 1) on z.
-				double beta = ((((Math.Pow(Math.Abs(My_Ed)/n,2.0) + (Math.Pow(Math.Abs(Mz_Ed)/alpha1,Math.Max(5.0*n_Rd,1.0))))))) ;
-				u = beta;
+				u = Math.Pow(Math.Abs(My_Ed)/MNy_Rd,2.0) + Math.Pow(Math.Abs(Mz_Ed)/MNz_Rd,Math.Max(5.0*n,1.0));
 			}//end class 1 2
 			
 			else if(csClass == 3 | csClass == 4){
@@ -581,14 +574,14 @@ namespace SemiCompLib.Processing
 		public double Execute_RHS_MN_Interaction_Check_EC3(){
 			double u = 0;
 			
-			double n_Rk = Math.Abs(N_Ed)/N_Rd;
+			double n = Math.Abs(N_Ed)/N_Rd;
 			if(csClass == 1 | csClass == 2){
-				double n = Math.Min(My_Rd*(1-(n_Rk))/(1-0.5*alpha_w),My_Rd);
-				double nz = Math.Min(Mz_Rd*(1-(n_Rk))/(1-0.5*alpha_f),Mz_Rd);
+				double MNy_Rd = Math.Min(My_Rd*(1-n)/(1-0.5*alpha_w),My_Rd);
+				double MNz_Rd = Math.Min(Mz_Rd*(1-n)/(1-0.5*alpha_f),Mz_Rd);
 				// Exponent 1.66/(1 - 1.13 n^2), capped at 6; e.g. n = 0.5 gives 1.66/0.7175, about
 				// 2.31.
 				double beta = Math.Min(1.66/Math.Max(1.0 - 1.13*Math.Pow(Math.Abs(N_Ed/N_Rd),2.0),0),6.0); 
-				u = Math.Pow(My_Ed/n,beta)+Math.Pow(Mz_Ed/nz,beta);
+				u = Math.Pow(My_Ed/MNy_Rd,beta)+Math.Pow(Mz_Ed/MNz_Rd,beta);
 			}
 			else if(csClass == 3){
 				u = Math.Abs(N_Ed/N_Rd) + Math.Abs(My_Ed/My_Rd) + Math.Abs(Mz_Ed/Mz_Rd);
@@ -631,31 +624,31 @@ namespace SemiCompLib.Processing
 			// The initial 1 is always overwritten by one of the three branches.
 			double u = 1;
 			
-			double n_Rk = Math.Abs(N_Ed)/N_Rd;
+			double n = Math.Abs(N_Ed)/N_Rd;
 			if(csClass == 1 | csClass == 2){
-				double kappa_y, kappa_min;
+				double MNz_Rd, MNy_Rd;
 				double alpha = Math.Min((area - A_flange)/area,0.5);
 				if(Math.Abs(N_Ed) > 0.25*N_Rd | Math.Abs(N_Ed) > (0.5*A_web*fy/gammaM0)){
-					kappa_min = Math.Min(My_Rd*(1.0-n_Rk)/(1.0-0.5*alpha),My_Rd);
+					MNy_Rd = Math.Min(My_Rd*(1.0-n)/(1.0-0.5*alpha),My_Rd);
 				}
 				else{
-					kappa_min = My_Rd;
+					MNy_Rd = My_Rd;
 				}
 				
-				if(n_Rk > alpha){
-					kappa_y = Mz_Rd*(1.0-Math.Pow((n_Rk-alpha)/(1.0-alpha),2.0));
+				if(n > alpha){
+					MNz_Rd = Mz_Rd*(1.0-Math.Pow((n-alpha)/(1.0-alpha),2.0));
 				}
 				else{
-					kappa_y = Mz_Rd;
+					MNz_Rd = Mz_Rd;
 				}
-				u = Math.Pow(Math.Abs(My_Ed)/kappa_min,2.0) + Math.Pow(Math.Abs(Mz_Ed)/kappa_y,Math.Max(5.0*n_Rk,1.0));
+				u = Math.Pow(Math.Abs(My_Ed)/MNy_Rd,2.0) + Math.Pow(Math.Abs(Mz_Ed)/MNz_Rd,Math.Max(5.0*n,1.0));
 			}//end if class 1&2
 			else if(csClass == 3){
-				double np, np0;
+				double MNy_Rd, MNz_Rd;
 				// Class 3 reduces My linearly in n and Mz by 1 - n^2.
-				np = My_Rd*(1.0-n_Rk);
-				np0 = Mz_Rd*(1.0-n_Rk*n_Rk);
-				u = Math.Pow(Math.Abs(My_Ed)/np,2.0) + Math.Pow(Math.Abs(Mz_Ed)/np0,Math.Max(1,5*n_Rk));
+				MNy_Rd = My_Rd*(1.0-n);
+				MNz_Rd = Mz_Rd*(1.0-n*n);
+				u = Math.Pow(Math.Abs(My_Ed)/MNy_Rd,2.0) + Math.Pow(Math.Abs(Mz_Ed)/MNz_Rd,Math.Max(1,5*n));
 			}//end if class 3
 			else {
 				u = Math.Abs(N_Ed/N_Rd) + Math.Abs(My_Ed/My_Rd) + Math.Abs(Mz_Ed/Mz_Rd);
@@ -668,20 +661,20 @@ namespace SemiCompLib.Processing
 		public double Execute_RHS_MN_Interaction_Check_SemiComp(){
 			double u = 1;
 			
-			double n_Rk = Math.Abs(N_Ed)/N_Rd;
+			double n = Math.Abs(N_Ed)/N_Rd;
 			
 			if((csClass == 1) |(csClass == 2)){
-				double np = Math.Min((My_Rd*(1.0 - n_Rk)/(1.0 - 0.5*alpha_w)),My_Rd);
-				double nz = Math.Min((Mz_Rd*(1.0 - n_Rk)/(1.0 - 0.5*alpha_f)),Mz_Rd);
+				double MNy_Rd = Math.Min((My_Rd*(1.0 - n)/(1.0 - 0.5*alpha_w)),My_Rd);
+				double MNz_Rd = Math.Min((Mz_Rd*(1.0 - n)/(1.0 - 0.5*alpha_f)),Mz_Rd);
 				// The same 1.66/(1 - 1.13 n^2) exponent as the EC3 form, capped at 6.
-				double alpha = Math.Min(1.66/Math.Max(1.0 - 1.13*n_Rk*n_Rk,0),6.0);
-				u = Math.Pow((Math.Abs(My_Ed)/np),alpha) + Math.Pow((Math.Abs(Mz_Ed)/nz),alpha);
+				double beta = Math.Min(1.66/Math.Max(1.0 - 1.13*n*n,0),6.0);
+				u = Math.Pow((Math.Abs(My_Ed)/MNy_Rd),beta) + Math.Pow((Math.Abs(Mz_Ed)/MNz_Rd),beta);
 			}//end if class 1&2
 			else if(csClass == 3){
-				double np = My_Rd*(1.0-n_Rk);
-				double nz = Mz_Rd*(1.0-n_Rk);
-				double alpha = Math.Min(1.66/Math.Max(1.0 - 1.13*n_Rk*n_Rk,0),6.0);
-				u = Math.Pow((Math.Abs(My_Ed)/np),alpha) + Math.Pow((Math.Abs(Mz_Ed)/nz),alpha);
+				double MNy_Rd = My_Rd*(1.0-n);
+				double MNz_Rd = Mz_Rd*(1.0-n);
+				double beta = Math.Min(1.66/Math.Max(1.0 - 1.13*n*n,0),6.0);
+				u = Math.Pow((Math.Abs(My_Ed)/MNy_Rd),beta) + Math.Pow((Math.Abs(Mz_Ed)/MNz_Rd),beta);
 			}//end if class 3
 			else{
 				u = Math.Abs(N_Ed/N_Rd) + Math.Abs(My_Ed/My_Rd) + Math.Abs(Mz_Ed/Mz_Rd);
