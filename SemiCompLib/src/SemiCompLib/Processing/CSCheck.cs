@@ -332,8 +332,7 @@ namespace SemiCompLib.Processing
 			this.vz_pl_Rd = (this.Av_z*this.fy)/(this.gammaM0 * Math.Sqrt(3));
 			this.vy_pl_Rd = (this.Av_y * this.fy)/(this.gammaM0 *Math.Sqrt(3));
 						
-			CS_Resistance_Values rk;
-			rk = new CS_Resistance_Values();
+			CS_Resistance_Values rk = new CS_Resistance_Values();
 			// An unmatched method leaves rk all zero, so N_Rd, My_Rd and Mz_Rd become 0 and every
 			// later check divides by zero.
 			if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
@@ -398,8 +397,7 @@ namespace SemiCompLib.Processing
 			this.vy_pl_Rd = (this.Av_y * this.fy)/(this.gammaM0 * Math.Sqrt(3));
 			
 			//Resistance_Value
-			CS_Resistance_Values rk;
-			rk = new CS_Resistance_Values();
+			CS_Resistance_Values rk = new CS_Resistance_Values();
 			if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
 				rk = CSRes_EC3.Calculate_CrossSectionResistance(aInput,aProfile,aClass,aLoad);
 			}
@@ -437,8 +435,7 @@ namespace SemiCompLib.Processing
 			this.vz_pl_Rd = (this.Av_z*this.fy)/(this.gammaM0 * Math.Sqrt(3));
 			this.vy_pl_Rd = (this.Av_y * this.fy)/(this.gammaM0 * Math.Sqrt(3));
 			
-			CS_Resistance_Values rk;
-			rk = new CS_Resistance_Values();
+			CS_Resistance_Values rk = new CS_Resistance_Values();
 			if(aInput.CS_Res_Method == ECrossSection_Res_Method.Eurocode){
 				rk = CSRes_EC3.Calculate_CrossSectionResistance(aInput,aProfile,aClass,aLoad);
 			}

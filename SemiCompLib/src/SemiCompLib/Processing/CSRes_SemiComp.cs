@@ -15,14 +15,13 @@ namespace SemiCompLib.Processing
 		public static CS_Resistance_Values Calculate_CrossSectionResistance(
 			SInput_Data aInput,CCrossSection_Values aProfile,SCrossSectionClasses_Data aClass)
 		{
-			int Maximum = Math.Max(aClass.Class_flange,aClass.Class_web);
-			CS_Resistance_Values rk;
-			rk = new CS_Resistance_Values();
+			int csClass = Math.Max(aClass.Class_flange,aClass.Class_web);
+			CS_Resistance_Values rk = new CS_Resistance_Values();
 			double rkN = aProfile.Area * aInput.f_yield;
 
 			// Share of the step from the plastic to the elastic modulus: 0 plastic, 1 elastic.
-			double share = (Maximum == 4) ? 1 : 0;
-			if(Maximum == 3){
+			double share = (csClass == 4) ? 1 : 0;
+			if(csClass == 3){
 				if(aClass.Class_web == 3){
 					share = Math.Max(share,(aClass.ct_w - aClass.Ctw_max_Cl2)/(aClass.Ctw_max_Cl3 - aClass.Ctw_max_Cl2));
 				}
