@@ -107,12 +107,11 @@ namespace SemiCompLib.Processing
 			{ Load_Type_H = Load_Type.point_load;}
 			else if (aInput.q_z_Ed == 0 && aInput.P_z_Ed == 0)
 			{ Load_Type_H = Load_Type.linear_moment;}
-			// Cmzz is later passed as Cmy to the k_yy and k_zy formulas.
-			double Cmzz=kfetch_Cmzz(MyHelper,MzHelper,MayHelper,Load_Type_H);
+			double Cmy=kfetch_Cmzz(MyHelper,MzHelper,MayHelper,Load_Type_H);
 			
 			// Maximum values over all segments
-			double CmLTypic = 0;
-			double Cmzypic =0;
+			double maxCmz = 0;
+			double maxCmLT =0;
 
 			// With no intermediate restraints the member is one span, so the Mz moments at 0, L/2
 			// and L give CmLT directly.
@@ -144,8 +143,8 @@ namespace SemiCompLib.Processing
 				SCrossSectionLoad_Data Part2Old_CSData = CSForcesHelper.objCalculate_CSForces(aInput.L_System);
 				MzHelper = Part2Old_CSData.Mz_Ed;
 
-				CmLTypic=kfetch_Cmzz(MyHelper,MzHelper,MayHelper,Load_Type_My_Ed);
-				Cmzypic = Cmzz;
+				maxCmz=kfetch_Cmzz(MyHelper,MzHelper,MayHelper,Load_Type_My_Ed);
+				maxCmLT = Cmy;
 			}
 			else
 			{
@@ -155,8 +154,8 @@ namespace SemiCompLib.Processing
 				for (int l = 0; l <= aInput.N_restr; l++)
 				{
 					// Setzen temporärer Felder
-					double Cmyzkurz = 0;
-					double Cmzykurz = 0;
+					double segmentCmz = 0;
+					double segmentCmLT = 0;
 
 					// Anzahl der Abschnitte: restraints+1
 					int N_Abschnitt;
@@ -191,8 +190,8 @@ namespace SemiCompLib.Processing
 						Load_Type Load_Type_q_zmyz;
 						if (aInput.q_z_Ed == 0) // Variation 1
 						{Load_Type_q_zmyz = Load_Type.linear_moment;}else{Load_Type_q_zmyz = Load_Type.distributed_load;}
-						Cmyzkurz=kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
-						Cmzykurz = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
+						segmentCmz=kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
+						segmentCmLT = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
 						// --------------------------------------------
 					}
                     else
@@ -236,8 +235,8 @@ namespace SemiCompLib.Processing
                                 Load_Type_q_zmyz = Load_Type.distributed_load;
                             }
 
-                            Cmyzkurz = kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
-                            Cmzykurz = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
+                            segmentCmz = kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
+                            segmentCmLT = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
                         }
                         else
                         {
@@ -256,57 +255,52 @@ namespace SemiCompLib.Processing
                             if (aInput.q_z_Ed == 0) // Variation 1
                             { Load_Type_q_zmyz = Load_Type.linear_moment; }
                             else { Load_Type_q_zmyz = Load_Type.distributed_load; }
-                            Cmyzkurz = kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
-                            Cmzykurz = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
+                            segmentCmz = kfetch_Cmzz(Mz_Ed1, Mz_Ed2, Mz_Ed3, Load_Type_q_ymyz);
+                            segmentCmLT = kfetch_Cmzz(My_Ed1, My_Ed2, My_Ed3, Load_Type_q_zmyz);
                         }
                     }
 
 					// Erneuter Check auf Maximumswerte
 
 					#region Check against max. values
-					if (Cmyzkurz > CmLTypic) { CmLTypic = Cmyzkurz; }
-					if (Cmzykurz > Cmzypic) { Cmzypic = Cmzykurz; }
+					if (segmentCmz > maxCmz) { maxCmz = segmentCmz; }
+					if (segmentCmLT > maxCmLT) { maxCmLT = segmentCmLT; }
 					#endregion
 				}
 			}
-			double CmLT = CmLTypic;						// Übergabe der Maximumswerte
-			double Cmzy = Cmzypic;						// Übergabe der Maximumswerte
+			double Cmz = maxCmz;						// Übergabe der Maximumswerte
+			double CmLT = maxCmLT;						// Übergabe der Maximumswerte
 
 			// Ende Zwischenschritt -------------------------
 			// Haupt-If 
 			int value1=aSystem.MemberClass;
-			// The while loops run at most once because of the break; they act as if blocks.
-			while(value1==1 || value1==2){
-				kfk_yy(Cmzz);
-				kfk_yz(CmLT);
-				kfk_zy(Cmzz,Cmzy);
-				kfk_zz(CmLT);
-				break;
+			if(value1==1 || value1==2){
+				kfk_yy(Cmy);
+				kfk_yz(Cmz);
+				kfk_zy(Cmy,CmLT);
+				kfk_zz(Cmz);
 			}
 			// Class 3 and 4 sections pick the formula set from CS_Res_Method; any other value leaves
 			// all k factors at 0.
-			while(value1==3 || value1==4){
+			if(value1==3 || value1==4){
 				// Option Abfrage
 				ECrossSection_Res_Method value=aInput.CS_Res_Method;
 				#region Resultant Method Switch
-				while(value==ECrossSection_Res_Method.Eurocode)
+				if(value==ECrossSection_Res_Method.Eurocode)
 				{
-					kfk_yyy(Cmzz);
-					kfk_yzz(CmLT);
-					kfk_zyy(Cmzz,Cmzy);
-					kfk_zzz(CmLT);
-					break;
+					kfk_yyy(Cmy);
+					kfk_yzz(Cmz);
+					kfk_zyy(Cmy,CmLT);
+					kfk_zzz(Cmz);
 				}
-				while(value==ECrossSection_Res_Method.Semicomp)
+				if(value==ECrossSection_Res_Method.Semicomp)
 				{
-					kfk_yy(Cmzz);
-					kfk_yz(CmLT);
-					kfk_zy(Cmzz,Cmzy);
-					kfk_zz(CmLT);
-					break;
+					kfk_yy(Cmy);
+					kfk_yz(Cmz);
+					kfk_zy(Cmy,CmLT);
+					kfk_zz(Cmz);
 				}
 				#endregion
-				break;
 			}
 			#region Zero factors
 				// no bending moment My
@@ -323,7 +317,7 @@ namespace SemiCompLib.Processing
 				}
 
 				// Stores the equivalent uniform moment factors
-				ValuesField.SetValues(Cmzz,CmLT,Cmzy);
+				ValuesField.SetValues(Cmy,Cmz,CmLT);
 			#endregion
 		}
 		#endregion
@@ -390,25 +384,25 @@ namespace SemiCompLib.Processing
 		/// k_zzField is overwritten first and then scaled; the constructor calls kfk_zz afterwards,
 		/// which sets k_zz again.
 		/// </summary>
-		private void kfk_yz(double aCmy)
+		private void kfk_yz(double aCmz)
 		{
 
 			// k_yz = 0.6 * k_zz
-			kfk_zz(aCmy);
+			kfk_zz(aCmz);
 			k_yzField= 0.6 * k_zzField;
 		}
-		private void kfk_yzz(double aCmy)
+		private void kfk_yzz(double aCmz)
 		{
 			// k_yz = k_zz
-			kfk_zzz(aCmy);
+			kfk_zzz(aCmz);
 			k_yzField= k_zzField;
 		}
 
 		/// <summary>
-		/// For rolled sections without torsional restraint, the (aCmz - 0.25) term divides by zero
-		/// when aCmz is 0.25.
+		/// For rolled sections without torsional restraint, the (aCmLT - 0.25) term divides by zero
+		/// when aCmLT is 0.25.
 		/// </summary>
-		private void kfk_zy(double aCmy, double aCmz)
+		private void kfk_zy(double aCmy, double aCmLT)
 		{
 			if(InputData.Torsion_restrained || InputData.CS_Type != ECrossSection_Type.IH)
 			{
@@ -422,15 +416,15 @@ namespace SemiCompLib.Processing
 				// smaller of 0.6 + Lambda_z and the reduction term governs.
 				if(SystemData.Lambda_z >= 0.4)
 				{
-					double Klammer1_kziibase=1 - 0.1 * SystemData.Lambda_z * NfHelper / ((aCmz - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
-					double Klammer2_kziibase = 1 - 0.1 * NfHelper / ((aCmz - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
+					double Klammer1_kziibase=1 - 0.1 * SystemData.Lambda_z * NfHelper / ((aCmLT - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
+					double Klammer2_kziibase = 1 - 0.1 * NfHelper / ((aCmLT - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
 
 					k_zyField = Math.Max(Klammer1_kziibase, Klammer2_kziibase);
 				}
 				else
 				{
 					double Klammer1_kziicase = 0.6 + SystemData.Lambda_z;
-					double Klammer2_kziicase = 1 - 0.1 * SystemData.Lambda_z * NfHelper / ((aCmz - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
+					double Klammer2_kziicase = 1 - 0.1 * SystemData.Lambda_z * NfHelper / ((aCmLT - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
 
 					k_zyField = Math.Min(Klammer1_kziicase,Klammer2_kziicase);
 				}
@@ -438,7 +432,7 @@ namespace SemiCompLib.Processing
 		}
 
 
-		private void kfk_zyy(double aCmy, double aCmz)
+		private void kfk_zyy(double aCmy, double aCmLT)
 		{
 			if(InputData.Torsion_restrained || InputData.CS_Type != ECrossSection_Type.IH)
 			{
@@ -448,8 +442,8 @@ namespace SemiCompLib.Processing
 			}
 			else
 			{
-				double Klammer1_kziiiconst = 1 - 0.05 * SystemData.Lambda_z * NfHelper / ((aCmz - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
-				double Klammer2_kziiiconst = 1 - 0.05 * NfHelper / ((aCmz - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
+				double Klammer1_kziiiconst = 1 - 0.05 * SystemData.Lambda_z * NfHelper / ((aCmLT - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
+				double Klammer2_kziiiconst = 1 - 0.05 * NfHelper / ((aCmLT - 0.25) * SystemData.Chi_z * SystemData.N_Rk / SystemData.Gamma_M1);
 
 				k_zyField = Math.Max(Klammer1_kziiiconst, Klammer2_kziiiconst);
 			}
