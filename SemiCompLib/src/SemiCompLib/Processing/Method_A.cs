@@ -23,8 +23,8 @@ namespace SemiCompLib.Processing
             double nEd = Math.Abs(aSystem.N_Ed);
             double mPlYRd = (aValue.W_y_pl * aInput.f_yield) / aInput.gamma_M0;
             double mPlZRd = (aValue.W_z_pl * aInput.f_yield) / aInput.gamma_M0;
-            double mYRk = aSystem.MyRk / aInput.gamma_M0;
-            double mZRk = aSystem.MzRk / aInput.gamma_M0;
+            double mYRd = aSystem.MyRk / aInput.gamma_M0;
+            double mZRd = aSystem.MzRk / aInput.gamma_M0;
             double wYRk = aSystem.MyRk / aInput.f_yield;
             double wZRk = aSystem.MzRk / aInput.f_yield;
             if (aInput.Torsion_restrained || (aInput.CS_Type != ECrossSection_Type.IH))
@@ -139,15 +139,15 @@ namespace SemiCompLib.Processing
                 bLT = ((0.5 * aLT) * Math.Pow(lambda0, 2)) * aSystem.My_Ed * aSystem.Mz_Ed / ((aSystem.Chi_LT_mod * mPlYRd) * mPlZRd);
                 if ((aSystem.MemberClass == 1) || (aSystem.MemberClass == 2))
                 {
-                    // Class 3 and 4 sections below divide by mYRk and mZRk instead of the plastic
+                    // Class 3 and 4 sections below divide by mYRd and mZRd instead of the plastic
                     // design moments.
                     cLT = (((10.0 * aLT) * Math.Pow(lambda0, 2.0)) * aSystem.My_Ed) / ((((5.0 + Math.Pow(aSystem.Lambda_z, 4.0)) * cmy) * aSystem.Chi_LT_mod) * mPlYRd);
                     dLT = ((((2.0 * aLT) * lambda0) * aSystem.My_Ed) * aSystem.Mz_Ed) / ((((((0.1 + Math.Pow(aSystem.Lambda_z, 4.0)) * cmy) * aSystem.Chi_LT_mod) * mPlYRd) * cmz) * mPlZRd);
                 }
                 else
                 {
-                    cLT = (((10.0 * aLT) * Math.Pow(lambda0, 2.0)) * aSystem.My_Ed) / ((((5.0 + Math.Pow(aSystem.Lambda_z, 4.0)) * cmy) * aSystem.Chi_LT_mod) * mYRk);
-                    dLT = ((((2.0 * aLT) * lambda0) * aSystem.My_Ed) * aSystem.Mz_Ed) / ((((((0.1 + Math.Pow(aSystem.Lambda_z, 4.0)) * cmy) * aSystem.Chi_LT_mod) * mYRk) * cmz) * mZRk);
+                    cLT = (((10.0 * aLT) * Math.Pow(lambda0, 2.0)) * aSystem.My_Ed) / ((((5.0 + Math.Pow(aSystem.Lambda_z, 4.0)) * cmy) * aSystem.Chi_LT_mod) * mYRd);
+                    dLT = ((((2.0 * aLT) * lambda0) * aSystem.My_Ed) * aSystem.Mz_Ed) / ((((((0.1 + Math.Pow(aSystem.Lambda_z, 4.0)) * cmy) * aSystem.Chi_LT_mod) * mYRd) * cmz) * mZRd);
                 }
                 eLT = (((1.7 * aLT) * lambda0) * aSystem.My_Ed) / ((((0.1 + Math.Pow(aSystem.Lambda_z, 4.0)) * cmy) * aSystem.Chi_LT_mod) * mPlYRd);
             }
@@ -243,22 +243,22 @@ namespace SemiCompLib.Processing
                     // End moments of each segment come from the internal forces at its boundaries,
                     // not from the member-end input moments.
                     SCrossSectionLoad_Data startForces = statics.objCalculate_CSForces(segmentLength * segment);
-                    double membersMz = startForces.Mz_Ed;
+                    double startMz = startForces.Mz_Ed;
                     double endMz = statics.objCalculate_CSForces(segmentLength * (segment + 1.0)).Mz_Ed;
                     // The point load is passed only for the single middle segment. That happens
                     // only when the segment count is odd. For N_restr = 2, segments 0, 1 and 2
                     // exist and only segment 1 has segment == N_restr - segment.
                     if ((segmentCount % 2) == 0)
                     {
-                        cmz = this.GetCmFactor(nEd, aInput.q_y_Ed, membersMz, endMz, 0, segmentDeltaY, aInput.E_modul * aValue.Izz, aSystem.Ncr_z, segmentLength, segmentMz);
+                        cmz = this.GetCmFactor(nEd, aInput.q_y_Ed, startMz, endMz, 0, segmentDeltaY, aInput.E_modul * aValue.Izz, aSystem.Ncr_z, segmentLength, segmentMz);
                     }
                     else if (segment == (aInput.N_restr - segment))
                     {
-                        cmz = this.GetCmFactor(nEd, aInput.q_y_Ed, membersMz, endMz, aInput.P_y_Ed, segmentDeltaY, aInput.E_modul * aValue.Izz, aSystem.Ncr_z, segmentLength, segmentMz);
+                        cmz = this.GetCmFactor(nEd, aInput.q_y_Ed, startMz, endMz, aInput.P_y_Ed, segmentDeltaY, aInput.E_modul * aValue.Izz, aSystem.Ncr_z, segmentLength, segmentMz);
                     }
                     else
                     {
-                        cmz = this.GetCmFactor(nEd, aInput.q_y_Ed, membersMz, endMz, 0, segmentDeltaY, aInput.E_modul * aValue.Izz, aSystem.Ncr_z, segmentLength, segmentMz);
+                        cmz = this.GetCmFactor(nEd, aInput.q_y_Ed, startMz, endMz, 0, segmentDeltaY, aInput.E_modul * aValue.Izz, aSystem.Ncr_z, segmentLength, segmentMz);
                     }
                     if (cmz > maxCmz)
                     {
@@ -317,9 +317,9 @@ namespace SemiCompLib.Processing
             }
             else
             {
-                // The constant equals PI squared. The result is 1 + (pi^2*EI*delta/(L^2*M) -
-                // 1)*N/Ncr, which becomes infinite or NaN when Max_My_Ed is zero.
-                cm = 1 + ((((9.869604401089358 * EI) * Math.Abs(max_delta_Ed)) / ((Lcr * Lcr) * Math.Abs(Max_My_Ed)) - 1) * nAbs / Ncr);
+                // The result is 1 + (pi^2*EI*delta/(L^2*M) - 1)*N/Ncr, which becomes infinite or
+                // NaN when Max_My_Ed is zero.
+                cm = 1 + ((((PI * PI * EI) * Math.Abs(max_delta_Ed)) / ((Lcr * Lcr) * Math.Abs(Max_My_Ed)) - 1) * nAbs / Ncr);
             }
             return cm;
         }
