@@ -236,23 +236,23 @@ namespace SemiCompLib.Processing
                         break;
                     case 1: //4-point-bending - k-bearing - fixed support line
                             //calculate half of the minimum moment
-                        Double lL_Minimum = l_Length / 2;
+                        Double lL_Half = l_Length / 2;
                         // The restraint moment is taken as a negative sum of a quarter of each end
                         // moment and an eighth of q times the half length squared; the point load
                         // is not included and both halves run with P = 0. Example: M_left =
                         // M_right = 0, q = 2, L = 4 gives -0.125*2*2*2 = -1.
-                        Double lM_y_middle = -0.25 * l_M_z_left_Ed - 0.25 * l_M_z_right_Ed - 0.125 * l_q_y_Ed * lL_Minimum * lL_Minimum;
+                        Double lM_y_middle = -0.25 * l_M_z_left_Ed - 0.25 * l_M_z_right_Ed - 0.125 * l_q_y_Ed * lL_Half * lL_Half;
                         if (lX < 0.5)
                         //set conditions for 1-part
                         {
-                            objFunction.SetConditions(lL_Minimum, l_EI_z, l_N_Ed, l_q_y_Ed, l_M_z_left_Ed, lM_y_middle, 0);
+                            objFunction.SetConditions(lL_Half, l_EI_z, l_N_Ed, l_q_y_Ed, l_M_z_left_Ed, lM_y_middle, 0);
                             //get forces
                             objFunction.subCalculateForces_simpleB(aX);
                             break;
                         }
                         if (lX >= 0.5)  //set conditions for 2-part                        
                         {
-                            objFunction.SetConditions(lL_Minimum, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_middle, l_M_z_right_Ed, 0);
+                            objFunction.SetConditions(lL_Half, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_middle, l_M_z_right_Ed, 0);
                             //get forces
                             objFunction.subCalculateForces_simpleB((lX - 0.5) * l_Length);
                         }
@@ -291,16 +291,16 @@ namespace SemiCompLib.Processing
                         }
                         break;
                     case 3: //One Forcebearing and 3 uniform split parts
-                        Double lL_Third = l_Length / 4;
-                        // lL_Third is a quarter of the span despite its name; four segments of
-                        // equal length are used and P_y is left out of all of them.
-                        Double lM_y_res_12 = -0.26786 * l_M_z_left_Ed - 0.01786 * l_M_z_right_Ed - 0.10714 * l_q_y_Ed * lL_Third * lL_Third;
-                        Double lM_y_res_23 = 0.07143 * (l_M_z_left_Ed + l_M_z_right_Ed) - 0.07143 * l_q_y_Ed * lL_Third * lL_Third;
-                        Double lM_y_res_34 = -0.01786 * l_M_z_left_Ed - 0.26786 * l_M_z_right_Ed - 0.10714 * l_q_y_Ed * lL_Third * lL_Third;
+                        Double lL_Quarter = l_Length / 4;
+                        // Four segments of a quarter of the span each; P_y is left out of all of
+                        // them.
+                        Double lM_y_res_12 = -0.26786 * l_M_z_left_Ed - 0.01786 * l_M_z_right_Ed - 0.10714 * l_q_y_Ed * lL_Quarter * lL_Quarter;
+                        Double lM_y_res_23 = 0.07143 * (l_M_z_left_Ed + l_M_z_right_Ed) - 0.07143 * l_q_y_Ed * lL_Quarter * lL_Quarter;
+                        Double lM_y_res_34 = -0.01786 * l_M_z_left_Ed - 0.26786 * l_M_z_right_Ed - 0.10714 * l_q_y_Ed * lL_Quarter * lL_Quarter;
                         if (lX < 1.0 / 4)
                         //set conditions for 1.-part
                         {
-                            objFunction.SetConditions(lL_Third, l_EI_z, l_N_Ed, l_q_y_Ed, l_M_z_left_Ed, lM_y_res_12, 0);
+                            objFunction.SetConditions(lL_Quarter, l_EI_z, l_N_Ed, l_q_y_Ed, l_M_z_left_Ed, lM_y_res_12, 0);
                             //get forces
                             objFunction.subCalculateForces_simpleB(lX * l_Length);
                             break;
@@ -310,7 +310,7 @@ namespace SemiCompLib.Processing
                             if (lX < 2.0 / 4)
                             //set conditions for 2.-part
                             {
-                                objFunction.SetConditions(lL_Third, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_12, lM_y_res_23, 0);
+                                objFunction.SetConditions(lL_Quarter, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_12, lM_y_res_23, 0);
                                 //get forces
                                 objFunction.subCalculateForces_simpleB((lX - 1.0 / 4) * l_Length);
                                 break;
@@ -321,7 +321,7 @@ namespace SemiCompLib.Processing
                             if (lX < 3.0 / 4)
                             {
                                 //set conditions for 3.-part
-                                objFunction.SetConditions(lL_Third, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_23, lM_y_res_34, 0);
+                                objFunction.SetConditions(lL_Quarter, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_23, lM_y_res_34, 0);
                                 //get forces
                                 objFunction.subCalculateForces_simpleB((lX - 2.0 / 4) * l_Length);
                                 break;
@@ -330,27 +330,27 @@ namespace SemiCompLib.Processing
                         if (lX >= 3.0 / 4)
                         //set conditions for 4.-part
                         {
-                            objFunction.SetConditions(lL_Third, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_34, l_M_z_right_Ed, 0);
+                            objFunction.SetConditions(lL_Quarter, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_34, l_M_z_right_Ed, 0);
                             //get forces
                             objFunction.subCalculateForces_simpleB((lX - 3.0 / 4) * l_Length);
                             break;
                         }
                         break;
                     case 4: //2 forcebearing bearing and 2 uniform split parts
-                        Double lUpperSupport = l_Length / 5;
+                        Double lL_Fifth = l_Length / 5;
                         // Five segments of a fifth of the span; the four restraint moments are
                         // mirrored pairs, so swapping the end moments swaps left with right and
                         // middle with middle_2.
-                        Double lM_y_res_Left = -0.26794 * l_M_z_left_Ed + 0.00479 * l_M_z_right_Ed - 0.10526 * l_q_y_Ed * lUpperSupport * lUpperSupport + 0.01973 * l_P_y_Ed * lUpperSupport;
-                        Double lM_y_res_Middle = 0.07177 * l_M_z_left_Ed - 0.01914 * l_M_z_right_Ed - 0.07895 * l_q_y_Ed * lUpperSupport * lUpperSupport - 0.07895 * l_P_y_Ed * lUpperSupport;
-                        Double lM_y_res_Middle_2 = -0.01914 * l_M_z_left_Ed + 0.07177 * l_M_z_right_Ed - 0.07895 * l_q_y_Ed * lUpperSupport * lUpperSupport - 0.07895 * l_P_y_Ed * lUpperSupport;
-                        Double lM_y_res_Right = 0.00479 * l_M_z_left_Ed - 0.26794 * l_M_z_right_Ed - 0.10526 * l_q_y_Ed * lUpperSupport * lUpperSupport + 0.01973 * l_P_y_Ed * lUpperSupport;
+                        Double lM_y_res_Left = -0.26794 * l_M_z_left_Ed + 0.00479 * l_M_z_right_Ed - 0.10526 * l_q_y_Ed * lL_Fifth * lL_Fifth + 0.01973 * l_P_y_Ed * lL_Fifth;
+                        Double lM_y_res_Middle = 0.07177 * l_M_z_left_Ed - 0.01914 * l_M_z_right_Ed - 0.07895 * l_q_y_Ed * lL_Fifth * lL_Fifth - 0.07895 * l_P_y_Ed * lL_Fifth;
+                        Double lM_y_res_Middle_2 = -0.01914 * l_M_z_left_Ed + 0.07177 * l_M_z_right_Ed - 0.07895 * l_q_y_Ed * lL_Fifth * lL_Fifth - 0.07895 * l_P_y_Ed * lL_Fifth;
+                        Double lM_y_res_Right = 0.00479 * l_M_z_left_Ed - 0.26794 * l_M_z_right_Ed - 0.10526 * l_q_y_Ed * lL_Fifth * lL_Fifth + 0.01973 * l_P_y_Ed * lL_Fifth;
 
 
                         if (lX < 1.0 / 5)
                         //set conditions for 1.-part
                         {
-                            objFunction.SetConditions(lUpperSupport, l_EI_z, l_N_Ed, l_q_y_Ed, l_M_z_left_Ed, lM_y_res_Left, 0);
+                            objFunction.SetConditions(lL_Fifth, l_EI_z, l_N_Ed, l_q_y_Ed, l_M_z_left_Ed, lM_y_res_Left, 0);
                             //get forces
                             objFunction.subCalculateForces_simpleB(lX * l_Length);
                             break;
@@ -360,7 +360,7 @@ namespace SemiCompLib.Processing
                             if (lX < 2.0 / 5)
                             {
                                 //set conditions for 2.-part
-                                objFunction.SetConditions(lUpperSupport, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Left, lM_y_res_Middle, 0);
+                                objFunction.SetConditions(lL_Fifth, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Left, lM_y_res_Middle, 0);
                                 //get forces
                                 objFunction.subCalculateForces_simpleB((lX - 1.0 / 5) * l_Length);
                                 break;
@@ -371,7 +371,7 @@ namespace SemiCompLib.Processing
                             if (lX < 3.0 / 5)
                             {
                                 //set conditions for 3.-part
-                                objFunction.SetConditions(lUpperSupport, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Middle, lM_y_res_Middle_2, l_P_y_Ed);
+                                objFunction.SetConditions(lL_Fifth, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Middle, lM_y_res_Middle_2, l_P_y_Ed);
                                 //get forces
                                 objFunction.subCalculateForces_simpleB((lX - 2.0 / 5) * l_Length);
                                 break;
@@ -382,7 +382,7 @@ namespace SemiCompLib.Processing
                             if (lX < 4.0 / 5)
                             //set conditions for 4.-part
                             {
-                                objFunction.SetConditions(lUpperSupport, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Middle_2, lM_y_res_Right, 0);
+                                objFunction.SetConditions(lL_Fifth, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Middle_2, lM_y_res_Right, 0);
                                 //get forces
                                 objFunction.subCalculateForces_simpleB((lX - 3.0 / 5) * l_Length);
                                 break;
@@ -391,7 +391,7 @@ namespace SemiCompLib.Processing
                         if (lX >= 4.0 / 5)
                         //set conditions for 5.-part
                         {
-                            objFunction.SetConditions(lUpperSupport, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Right, l_M_z_right_Ed, 0);
+                            objFunction.SetConditions(lL_Fifth, l_EI_z, l_N_Ed, l_q_y_Ed, lM_y_res_Right, l_M_z_right_Ed, 0);
                             //get forces
                             objFunction.subCalculateForces_simpleB((lX - 4.0 / 5) * l_Length);
                             break;
@@ -440,7 +440,7 @@ namespace SemiCompLib.Processing
             private Double l_Length;
 
             /// <summary>Bending stiffness EI of the beam element</summary>
-            private Double l_E_modul;
+            private Double l_EI;
 
             /// <summary>external force on first node point</summary>
             private Double l_N_Ed;
@@ -478,7 +478,7 @@ namespace SemiCompLib.Processing
             {
                 //save properties
                 l_Length = Length;
-                l_E_modul = EI;
+                l_EI = EI;
                 l_N_Ed = N_Ed;
                 l_q_Ed = q_Ed;
                 l_M_y_left_Ed = M_left;
@@ -524,7 +524,7 @@ namespace SemiCompLib.Processing
 
                 // A stiffness of zero or below gives zero deflection, which also avoids dividing
                 // by zero.
-                if (l_E_modul <= 0)
+                if (l_EI <= 0)
                 {
                     this.l_u_z_i = 0;
                 }
@@ -532,23 +532,23 @@ namespace SemiCompLib.Processing
                 {
                     // With lfi = lfip = 0.5 this gives 5qL⁴/(384EI), the mid-span value for a
                     // uniform load.
-                    Double lDeformation_w = (1 + lfi * lfip) * lfi * lfip * l_q_Ed * Math.Pow(l_Length, 4) / (24 * l_E_modul);
+                    Double lDeformation_w = (1 + lfi * lfip) * lfi * lfip * l_q_Ed * Math.Pow(l_Length, 4) / (24 * l_EI);
 
                     Double lDeformation_p = 0;
 
                     // Each half uses the distance to its nearer support, so the shape stays
                     // symmetric; at lfi = 0.5 it gives PL³/(48EI).
                     if (lfi <= 0.5)
-                    { lDeformation_p = (0.75 - lfi * lfi) * lfi * l_P_z_Ed * l_Length * l_Length * l_Length / (12 * l_E_modul); }
+                    { lDeformation_p = (0.75 - lfi * lfi) * lfi * l_P_z_Ed * l_Length * l_Length * l_Length / (12 * l_EI); }
 
 					if (lfi > 0.5)
-					{ lDeformation_p = (0.75 - lfip * lfip) * lfip * l_P_z_Ed * l_Length * l_Length * l_Length / (12 * l_E_modul); }
+					{ lDeformation_p = (0.75 - lfip * lfip) * lfip * l_P_z_Ed * l_Length * l_Length * l_Length / (12 * l_EI); }
 				
 
                     // End moment deflections follow the usual cubic shape functions and are zero
                     // at both supports.
-                    Double lDeformation1 = (1 - lfip * lfip) * lfip * l_M_y_left_Ed * l_Length * l_Length / (6 * l_E_modul);
-                    Double lDeformation2 = (1 - lfi * lfi) * lfi * l_M_y_right_Ed * l_Length * l_Length / (6 * l_E_modul);
+                    Double lDeformation1 = (1 - lfip * lfip) * lfip * l_M_y_left_Ed * l_Length * l_Length / (6 * l_EI);
+                    Double lDeformation2 = (1 - lfi * lfi) * lfi * l_M_y_right_Ed * l_Length * l_Length / (6 * l_EI);
                     this.l_u_z_i = lDeformation_w + lDeformation_p + lDeformation1 + lDeformation2;
                 }
 
