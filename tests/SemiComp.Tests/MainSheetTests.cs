@@ -28,7 +28,7 @@ namespace SemiComp.Tests
             Assert.Equal(WorkbookFixture.Stored, fixture.AtStart);
             Assert.Equal(4, main.SectionTypeCombo.Items.Count);
             Assert.Equal(5, main.SteelGradeCombo.Items.Count);
-            Assert.Equal(8, main.WeldEffectCombo.Items.Count);
+            Assert.Equal(8, main.ScenarioCombo.Items.Count);
 
             // A changed selection is stored, and saved with the workbook on close.
             main.SectionTypeCombo.SelectedIndex = 0;
@@ -61,8 +61,8 @@ namespace SemiComp.Tests
             Assert.Equal("#2775", ((object[,])Cell(main, "#2576"))[2, 1]);
             Assert.Null(((object[,])Cell(main, "#2576"))[3, 1]);
             Assert.Equal(2, main.FinishingCombo.Items.Count);
-            Assert.True(main.OptionCheckBox1.Checked);
-            Assert.False(main.OptionCheckBox1.Enabled);
+            Assert.True(main.TorsionRestraintCheck.Checked);
+            Assert.False(main.TorsionRestraintCheck.Enabled);
 
             main.SectionTypeCombo.SelectedIndex = 1;
             Assert.Equal("#2784", ((object[,])Cell(main, "#2563"))[3, 1]);
@@ -73,8 +73,8 @@ namespace SemiComp.Tests
             Assert.Equal("#2768", ((object[,])Cell(main, "#2563"))[5, 1]);
             Assert.Equal("#2775", ((object[,])Cell(main, "#2576"))[5, 1]);
             Assert.Equal(2, main.FinishingCombo.Items.Count);
-            Assert.False(main.OptionCheckBox1.Checked);
-            Assert.True(main.OptionCheckBox1.Enabled);
+            Assert.False(main.TorsionRestraintCheck.Checked);
+            Assert.True(main.TorsionRestraintCheck.Enabled);
         }
 
         [Fact]
@@ -164,14 +164,14 @@ namespace SemiComp.Tests
             int[] profile = { 6, 15, 66, 66, 15, 105, 73 };
             for (int k = 1; k <= 7; k++)
             {
-                main.WeldEffectCombo.SelectedIndex = 0;
-                main.WeldEffectCombo.SelectedIndex = k;
+                main.ScenarioCombo.SelectedIndex = 0;
+                main.ScenarioCombo.SelectedIndex = k;
                 Assert.Equal(length[k - 1], Number(main, "L_cr"));
                 Assert.Equal(normalForce[k - 1], Number(main, "N_Ed"));
                 Assert.Equal(type[k - 1], main.SectionTypeCombo.SelectedIndex);
                 Assert.Equal(profile[k - 1], main.ProfileSizeCombo.SelectedIndex);
                 main.RunButton.PerformClick();
-                var output = (object[,])Cell(SheetRegistry.FourteenthSheet, "outputData");
+                var output = (object[,])Cell(SheetRegistry.OutputSheet, "outputData");
                 Assert.Equal(length[k - 1], (double)output[189, 1], 9);
                 Assert.Equal(normalForce[k - 1], (double)output[1, 2], 9);
             }
@@ -187,7 +187,7 @@ namespace SemiComp.Tests
             var values = new[] { 4.0, -100, 0, 40, 0, 0, 10, 0, 0, 0 };
             for (int i = 0; i < cells.Length; i++) CExcelHelper.WriteDoubleToCell(main, cells[i], values[i]);
             main.RunButton.PerformClick();
-            var output = (object[,])Cell(SheetRegistry.FourteenthSheet, "outputData");
+            var output = (object[,])Cell(SheetRegistry.OutputSheet, "outputData");
             Assert.Equal(189, output.GetLength(0));
             Assert.Equal(2.0, (double)output[95, 1], 9);
             Assert.Equal(-100.0, (double)output[95, 2], 9);
@@ -198,7 +198,7 @@ namespace SemiComp.Tests
 
             SelectProfile(3, 0, 40);   // a CHS: the same run for a tube
             main.RunButton.PerformClick();
-            output = (object[,])Cell(SheetRegistry.FourteenthSheet, "outputData");
+            output = (object[,])Cell(SheetRegistry.OutputSheet, "outputData");
             Assert.Equal(40.0, (double)output[95, 3], 9);
             double d = Number(main, "t_f"), t = Number(main, "t_w");
             double area = Math.PI * (d * d - (d - 2 * t) * (d - 2 * t)) / 4 / 100;

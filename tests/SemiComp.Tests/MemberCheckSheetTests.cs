@@ -11,21 +11,21 @@ namespace SemiComp.Tests
     public class MemberCheckSheetTests
     {
         readonly Tabelle1 main = SheetRegistry.PrimarySheet;
-        readonly Tabelle2 check = SheetRegistry.SecondSheet;
+        readonly Tabelle2 check = SheetRegistry.MemberCheckSheet;
 
         double B(string cell) { return CExcelHelper.GetCellValueAsDouble(check, cell); }
 
         /// <summary>A 3 m member, N = -200 kN, M_y = 50 kNm at the right end, manual M_cr 300 / 250 kNm.</summary>
         void Member(int type, int finishing, int profile, double normalForce)
         {
-            main.WeldEffectCombo.SelectedIndex = 0;
+            main.ScenarioCombo.SelectedIndex = 0;
             main.SectionTypeCombo.SelectedIndex = type;
             main.FinishingCombo.SelectedIndex = finishing;
             main.ProfileSizeCombo.SelectedIndex = profile;
             main.SteelGradeCombo.SelectedIndex = 0;
             main.NForkCombo.SelectedIndex = 0;
-            main.OptionCheckBox2.Checked = main.OptionCheckBox3.Checked = false;
-            if (type == 0) main.OptionCheckBox1.Checked = false;
+            main.StrongBendingRestraintCheck.Checked = main.WeakBendingRestraintCheck.Checked = false;
+            if (type == 0) main.TorsionRestraintCheck.Checked = false;
             var cells = new[] { "L_cr", "N_Ed", "Mz_Ed", "My_Ed", "e_Mz", "e_My", "Vz_Ed", "Vy_Ed", "e_Vy", "e_Vz", "B_Ed", "Mcrit_Manual", "McC_zero_Manual" };
             var values = new[] { 3.0, normalForce, 0, 50, 0, 0, 0, 0, 0, 0, 0, 300, 250 };
             for (int i = 0; i < cells.Length; i++) CExcelHelper.WriteDoubleToCell(main, cells[i], values[i]);
@@ -48,7 +48,7 @@ namespace SemiComp.Tests
             Assert.Equal(B("B80") + B("B89") * B("B59") / (B("B76") * B("B56")), B("B83"), 9);
             Assert.InRange(B("B83"), 0.2, 1.0);
 
-            var table = (object[,])SheetRegistry.TwelfthSheet.get_Range("B133:H193", Type.Missing).Value2;
+            var table = (object[,])SheetRegistry.UtilisationSheet.get_Range("B133:H193", Type.Missing).Value2;
             Assert.Equal(1.0, table[1, 1]);
             Assert.Equal(61.0, table[61, 1]);
             Assert.Equal(3.0, (double)table[61, 2], 9);

@@ -30,7 +30,7 @@ namespace SemiComp.Tests
             var main = Shared.SheetRegistry.PrimarySheet;
             AtStart = new[] { main.SectionTypeCombo.SelectedIndex, main.FinishingCombo.SelectedIndex,
                 main.ProfileSizeCombo.SelectedIndex, main.SteelGradeCombo.SelectedIndex,
-                main.NForkCombo.SelectedIndex, main.WeldEffectCombo.SelectedIndex };
+                main.NForkCombo.SelectedIndex, main.ScenarioCombo.SelectedIndex };
         }
     }
 

@@ -23,11 +23,11 @@ namespace SemiComp_ {
 
         internal Microsoft.Office.Tools.Excel.Controls.ComboBox SectionTypeCombo;
 
-        internal Microsoft.Office.Tools.Excel.Controls.CheckBox OptionCheckBox1;
+        internal Microsoft.Office.Tools.Excel.Controls.CheckBox TorsionRestraintCheck;
 
-        internal Microsoft.Office.Tools.Excel.Controls.CheckBox OptionCheckBox2;
+        internal Microsoft.Office.Tools.Excel.Controls.CheckBox StrongBendingRestraintCheck;
 
-        internal Microsoft.Office.Tools.Excel.Controls.CheckBox OptionCheckBox3;
+        internal Microsoft.Office.Tools.Excel.Controls.CheckBox WeakBendingRestraintCheck;
 
         internal Microsoft.Office.Tools.Excel.Controls.ComboBox SteelGradeCombo;
 
@@ -41,7 +41,7 @@ namespace SemiComp_ {
 
         internal Microsoft.Office.Tools.Excel.Controls.RadioButton AutoMcritRadio;
 
-        internal Microsoft.Office.Tools.Excel.Controls.ComboBox WeldEffectCombo;
+        internal Microsoft.Office.Tools.Excel.Controls.ComboBox ScenarioCombo;
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "10.0.0.0")]
         private object missing = global::System.Type.Missing;

@@ -155,16 +155,16 @@ namespace SemiComp_
             this.ResultsNamedRange = new Microsoft.Office.Tools.Excel.NamedRange(this.ItemProvider, this.HostContext, EmbeddedData.ad(309), this, EmbeddedData.ad(348));
             this.RunButton = new Microsoft.Office.Tools.Excel.Controls.Button(this.ItemProvider, this.HostContext, EmbeddedData.ad(387), EmbeddedData.ad(387), this, EmbeddedData.ad(464));
             this.SectionTypeCombo = new Microsoft.Office.Tools.Excel.Controls.ComboBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(495), EmbeddedData.ad(495), this, EmbeddedData.ad(572));
-            this.OptionCheckBox1 = new Microsoft.Office.Tools.Excel.Controls.CheckBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(597), EmbeddedData.ad(597), this, EmbeddedData.ad(674));
-            this.OptionCheckBox2 = new Microsoft.Office.Tools.Excel.Controls.CheckBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(701), EmbeddedData.ad(701), this, EmbeddedData.ad(778));
-            this.OptionCheckBox3 = new Microsoft.Office.Tools.Excel.Controls.CheckBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(805), EmbeddedData.ad(805), this, EmbeddedData.ad(882));
+            this.TorsionRestraintCheck = new Microsoft.Office.Tools.Excel.Controls.CheckBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(597), EmbeddedData.ad(597), this, EmbeddedData.ad(674));
+            this.StrongBendingRestraintCheck = new Microsoft.Office.Tools.Excel.Controls.CheckBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(701), EmbeddedData.ad(701), this, EmbeddedData.ad(778));
+            this.WeakBendingRestraintCheck = new Microsoft.Office.Tools.Excel.Controls.CheckBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(805), EmbeddedData.ad(805), this, EmbeddedData.ad(882));
             this.SteelGradeCombo = new Microsoft.Office.Tools.Excel.Controls.ComboBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(911), EmbeddedData.ad(911), this, EmbeddedData.ad(988));
             this.FinishingCombo = new Microsoft.Office.Tools.Excel.Controls.ComboBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(1011), EmbeddedData.ad(1011), this, EmbeddedData.ad(1088));
             this.ProfileSizeCombo = new Microsoft.Office.Tools.Excel.Controls.ComboBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(1119), EmbeddedData.ad(1119), this, EmbeddedData.ad(1196));
             this.NForkCombo = new Microsoft.Office.Tools.Excel.Controls.ComboBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(1221), EmbeddedData.ad(1221), this, EmbeddedData.ad(1298));
             this.ManualMcritRadio = new Microsoft.Office.Tools.Excel.Controls.RadioButton(this.ItemProvider, this.HostContext, EmbeddedData.ad(1327), EmbeddedData.ad(1327), this, EmbeddedData.ad(1404));
             this.AutoMcritRadio = new Microsoft.Office.Tools.Excel.Controls.RadioButton(this.ItemProvider, this.HostContext, EmbeddedData.ad(1429), EmbeddedData.ad(1429), this, EmbeddedData.ad(1506));
-            this.WeldEffectCombo = new Microsoft.Office.Tools.Excel.Controls.ComboBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(1531), EmbeddedData.ad(1531), this, EmbeddedData.ad(1608));
+            this.ScenarioCombo = new Microsoft.Office.Tools.Excel.Controls.ComboBox(this.ItemProvider, this.HostContext, EmbeddedData.ad(1531), EmbeddedData.ad(1531), this, EmbeddedData.ad(1608));
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -199,20 +199,20 @@ namespace SemiComp_
             this.SectionTypeCombo.MaxDropDownItems = 5;
             this.SectionTypeCombo.Name = EmbeddedData.ad(572);
             // 
-            // OptionCheckBox1
+            // TorsionRestraintCheck
             // 
-            this.OptionCheckBox1.Name = EmbeddedData.ad(674);
-            this.OptionCheckBox1.Text = EmbeddedData.ad(1864);
+            this.TorsionRestraintCheck.Name = EmbeddedData.ad(674);
+            this.TorsionRestraintCheck.Text = EmbeddedData.ad(1864);
             // 
-            // OptionCheckBox2
+            // StrongBendingRestraintCheck
             // 
-            this.OptionCheckBox2.Name = EmbeddedData.ad(778);
-            this.OptionCheckBox2.Text = EmbeddedData.ad(1901);
+            this.StrongBendingRestraintCheck.Name = EmbeddedData.ad(778);
+            this.StrongBendingRestraintCheck.Text = EmbeddedData.ad(1901);
             // 
-            // OptionCheckBox3
+            // WeakBendingRestraintCheck
             // 
-            this.OptionCheckBox3.Name = EmbeddedData.ad(882);
-            this.OptionCheckBox3.Text = EmbeddedData.ad(1964);
+            this.WeakBendingRestraintCheck.Name = EmbeddedData.ad(882);
+            this.WeakBendingRestraintCheck.Text = EmbeddedData.ad(1964);
             // 
             // SteelGradeCombo
             // 
@@ -257,10 +257,10 @@ namespace SemiComp_
             this.AutoMcritRadio.Name = EmbeddedData.ad(1506);
             this.AutoMcritRadio.Text = EmbeddedData.ad(2120);
             // 
-            // WeldEffectCombo
+            // ScenarioCombo
             // 
-            this.WeldEffectCombo.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.WeldEffectCombo.Name = EmbeddedData.ad(1608);
+            this.ScenarioCombo.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ScenarioCombo.Name = EmbeddedData.ad(1608);
 
             this.SectionChart1.EndInit();
             this.SectionChart2.EndInit();
@@ -273,16 +273,16 @@ namespace SemiComp_
 
             this.RunButton.BindingContext = this.BindingContext;
             this.SectionTypeCombo.BindingContext = this.BindingContext;
-            this.OptionCheckBox1.BindingContext = this.BindingContext;
-            this.OptionCheckBox2.BindingContext = this.BindingContext;
-            this.OptionCheckBox3.BindingContext = this.BindingContext;
+            this.TorsionRestraintCheck.BindingContext = this.BindingContext;
+            this.StrongBendingRestraintCheck.BindingContext = this.BindingContext;
+            this.WeakBendingRestraintCheck.BindingContext = this.BindingContext;
             this.SteelGradeCombo.BindingContext = this.BindingContext;
             this.FinishingCombo.BindingContext = this.BindingContext;
             this.ProfileSizeCombo.BindingContext = this.BindingContext;
             this.NForkCombo.BindingContext = this.BindingContext;
             this.ManualMcritRadio.BindingContext = this.BindingContext;
             this.AutoMcritRadio.BindingContext = this.BindingContext;
-            this.WeldEffectCombo.BindingContext = this.BindingContext;
+            this.ScenarioCombo.BindingContext = this.BindingContext;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -309,7 +309,7 @@ namespace SemiComp_
             ManualMcritRadio.Checked = true;
             // ..............................................
             //Choose Application:
-            WeldEffectCombo.DataSource = new string[] { "Switch menu:", 
+            ScenarioCombo.DataSource = new string[] { "Switch menu:", 
                 "1. Determination of Compact Cross-Sections ",
                 "2. Determination of (Semi-)Compact Cross-Sections:", 
                 "3. Determination of Semi-Compact Cross-Sections:",
@@ -328,8 +328,8 @@ namespace SemiComp_
             SteelGradeCombo.SelectedIndex = storedIndices[3];
             //N_Fork
             NForkCombo.SelectedIndex = storedIndices[4];
-            //w_e,n
-            WeldEffectCombo.SelectedIndex = storedIndices[5];
+            //Scenario
+            ScenarioCombo.SelectedIndex = storedIndices[5];
 
 
         }
@@ -346,11 +346,11 @@ namespace SemiComp_
             this.SectionTypeCombo.SelectedIndexChanged += new System.EventHandler(this.cs_Type);
             this.SteelGradeCombo.SelectedIndexChanged += new System.EventHandler(this.steelGrade);
             this.FinishingCombo.SelectedIndexChanged += new System.EventHandler(this.finishing);
-            this.ProfileSizeCombo.SelectedIndexChanged += new System.EventHandler(this.IH_LT);
+            this.ProfileSizeCombo.SelectedIndexChanged += new System.EventHandler(this.profileSize);
             this.NForkCombo.SelectedIndexChanged += new System.EventHandler(this.N_Fork_Boundary);
             this.ManualMcritRadio.CheckedChanged += new System.EventHandler(this.SelectedIndexUpdate);
             this.AutoMcritRadio.CheckedChanged += new System.EventHandler(this.SelectedIndexUpdate);
-            this.WeldEffectCombo.SelectedIndexChanged += new System.EventHandler(this.choose_Application);
+            this.ScenarioCombo.SelectedIndexChanged += new System.EventHandler(this.choose_Application);
             this.Startup += new System.EventHandler(this.Tabelle1_Startup);
             this.Shutdown += new System.EventHandler(this.Tabelle1_Shutdown);
         }
@@ -502,7 +502,7 @@ namespace SemiComp_
             }
 
             // hier erfolgt die Ausgabe der gesammelten Ergebnisse in das Excel-Blatt 
-            Excel.Range wsOutTotal = SheetRegistry.FourteenthSheet.get_Range("outputData", missing);
+            Excel.Range wsOutTotal = SheetRegistry.OutputSheet.get_Range("outputData", missing);
             wsOutTotal.Value2 = ergebnisMatrix;
 
             //Cross Secion Properties
@@ -605,10 +605,10 @@ namespace SemiComp_
                 FinishingCombo.SelectedIndex = 0;
 
                 this.get_Range(EmbeddedData.ad(2576), missing).Value2 = EmbeddedData.ad(2775);
-                // I/H sections leave OptionCheckBox1 to the user, starting unchecked. Tube and
+                // I/H sections leave the torsion restraint to the user, starting unchecked. Tube and
                 // circular sections force it on and lock it.
-                OptionCheckBox1.Checked = false;
-                OptionCheckBox1.Enabled = true;
+                TorsionRestraintCheck.Checked = false;
+                TorsionRestraintCheck.Enabled = true;
             }
             else if (SectionTypeCombo.SelectedIndex == 1 || SectionTypeCombo.SelectedIndex == 2)
             {
@@ -629,8 +629,8 @@ namespace SemiComp_
                 FinishingCombo.SelectedIndex = 0;
 
                 this.get_Range(EmbeddedData.ad(2791), missing).Value2 = EmbeddedData.ad(2775);
-                OptionCheckBox1.Checked = true;
-                OptionCheckBox1.Enabled = false;
+                TorsionRestraintCheck.Checked = true;
+                TorsionRestraintCheck.Enabled = false;
             }
             else if (SectionTypeCombo.SelectedIndex == 3)
             {
@@ -651,11 +651,11 @@ namespace SemiComp_
                 FinishingCombo.SelectedIndex = 0;
 
                 this.get_Range(EmbeddedData.ad(2811), missing).Value2 = EmbeddedData.ad(2775);
-                OptionCheckBox1.Checked = true;
-                OptionCheckBox1.Enabled = false;
+                TorsionRestraintCheck.Checked = true;
+                TorsionRestraintCheck.Enabled = false;
             }
 
-            SheetRegistry.SelectionStore.Write_ProfileIndex(SectionTypeCombo.SelectedIndex);
+            SheetRegistry.SelectionStore.Write_SectionTypeIndex(SectionTypeCombo.SelectedIndex);
         }
 
         private void finishing(object sender, EventArgs e)
@@ -791,7 +791,7 @@ namespace SemiComp_
             SheetRegistry.SelectionStore.Write_FinishingIndex(FinishingCombo.SelectedIndex);
         }
 
-        private void IH_LT(object sender, EventArgs e)
+        private void profileSize(object sender, EventArgs e)
         {
             if (SectionTypeCombo.SelectedIndex == 0 && FinishingCombo.SelectedIndex == 0)
             {
@@ -978,7 +978,7 @@ namespace SemiComp_
         {
             // Index 0 is the "Switch menu:" heading and loads nothing. Indices 1 to 7 load the
             // matching preset case study.
-            switch (WeldEffectCombo.SelectedIndex)
+            switch (ScenarioCombo.SelectedIndex)
             {
                 case 1:
                     SetScenario1();
@@ -1004,7 +1004,7 @@ namespace SemiComp_
                 default:
                     break;
             }
-            SheetRegistry.SelectionStore.Write_WEIndex(WeldEffectCombo.SelectedIndex);
+            SheetRegistry.SelectionStore.Write_ScenarioIndex(ScenarioCombo.SelectedIndex);
         }
 
         #endregion
@@ -1060,9 +1060,9 @@ namespace SemiComp_
             double yield_Strength  = CExcelHelper.GetCellValueAsDouble(this, "fy");
             double T_ref = CExcelHelper.GetCellValueAsDouble(this, "T_ref");
             string path_LT_file = Convert.ToString(CExcelHelper.GetCellValue(this, "NameAndPath_Inputfile"));
-            bool check_Sasunten = OptionCheckBox1.Checked; //Checker if Checkbox is Checked yes/no
-            bool check_Sastark = OptionCheckBox3.Checked;
-            bool check_Saoben = OptionCheckBox2.Checked;
+            bool check_Sasunten = TorsionRestraintCheck.Checked; //Checker if Checkbox is Checked yes/no
+            bool check_Sastark = WeakBendingRestraintCheck.Checked;
+            bool check_Saoben = StrongBendingRestraintCheck.Checked;
 
             // ... Set Mcrit
             if (ManualMcritRadio.Checked == true)    
@@ -1185,9 +1185,9 @@ namespace SemiComp_
         {
             CExcelHelper.WriteDoubleToCell(this, "L_cr", 3.5);
             SelectCrossSection(0, 0, 6, 0, 0);
-            OptionCheckBox1.Checked = true;
-            OptionCheckBox2.Checked = false;
-            OptionCheckBox3.Checked = true;
+            TorsionRestraintCheck.Checked = true;
+            StrongBendingRestraintCheck.Checked = false;
+            WeakBendingRestraintCheck.Checked = true;
             // Scenario loads are written in the sheet units (kN, kNm, m). GetLoadValues converts
             // them when they are read back.
             WriteScenarioLoads(-210, 0, 0, -43, 0, 0, 0, 0, 0);
@@ -1200,9 +1200,9 @@ namespace SemiComp_
         {
             CExcelHelper.WriteDoubleToCell(this, "L_cr", 3.5);
             SelectCrossSection(0, 0, 15, 0, 0);
-            OptionCheckBox1.Checked = false;
-            OptionCheckBox2.Checked = false;
-            OptionCheckBox3.Checked = false;
+            TorsionRestraintCheck.Checked = false;
+            StrongBendingRestraintCheck.Checked = false;
+            WeakBendingRestraintCheck.Checked = false;
             // Resets B_Ed to zero after SelectCrossSection, because the profile handler will
             // already have written -0.5 · t_f into it.
             CExcelHelper.WriteDoubleToCell(this, "B_Ed", 0);
@@ -1214,8 +1214,8 @@ namespace SemiComp_
         {
             CExcelHelper.WriteDoubleToCell(this, "L_cr", 4);
             SelectCrossSection(1, 0, 66, 0, 0);
-            OptionCheckBox2.Checked = false;
-            OptionCheckBox3.Checked = false;
+            StrongBendingRestraintCheck.Checked = false;
+            WeakBendingRestraintCheck.Checked = false;
             CExcelHelper.WriteDoubleToCell(this, "B_Ed", 0);
             WriteScenarioLoads(-800, 7.5, 15, 15, 0, 0, 0, 0, 0);
             WriteScenarioMcrit(double.PositiveInfinity, double.PositiveInfinity);
@@ -1225,8 +1225,8 @@ namespace SemiComp_
         {
             CExcelHelper.WriteDoubleToCell(this, "L_cr", 4);
             SelectCrossSection(1, 0, 66, 0, 0);
-            OptionCheckBox2.Checked = false;
-            OptionCheckBox3.Checked = false;
+            StrongBendingRestraintCheck.Checked = false;
+            WeakBendingRestraintCheck.Checked = false;
             CExcelHelper.WriteDoubleToCell(this, "B_Ed", 0);
             WriteScenarioLoads(-300, 20, -10, -10, 0, 0, 0, 20, 0);
             WriteScenarioMcrit(double.PositiveInfinity, double.PositiveInfinity);
@@ -1236,9 +1236,9 @@ namespace SemiComp_
         {
             CExcelHelper.WriteDoubleToCell(this, "L_cr", 3.75);
             SelectCrossSection(0, 0, 15, 0, 0);
-            OptionCheckBox1.Checked = false;
-            OptionCheckBox2.Checked = false;
-            OptionCheckBox3.Checked = false;
+            TorsionRestraintCheck.Checked = false;
+            StrongBendingRestraintCheck.Checked = false;
+            WeakBendingRestraintCheck.Checked = false;
             CExcelHelper.WriteDoubleToCell(this, "B_Ed", 0);
             WriteScenarioLoads(-500, 170, -100, -100, 0, 0, 0, 25, 0);
             WriteScenarioMcrit(1074.5, 900.2);
@@ -1248,9 +1248,9 @@ namespace SemiComp_
         {
             CExcelHelper.WriteDoubleToCell(this, "L_cr", 3.5);
             SelectCrossSection(0, 0, 105, 0, 2);
-            OptionCheckBox1.Checked = false;
-            OptionCheckBox2.Checked = false;
-            OptionCheckBox3.Checked = false;
+            TorsionRestraintCheck.Checked = false;
+            StrongBendingRestraintCheck.Checked = false;
+            WeakBendingRestraintCheck.Checked = false;
             WriteScenarioLoads(-946.8, 0, -87, 0, 0, 0, -43, 0, 0);
             WriteScenarioMcrit(2243.4, 1211.4);
         }
@@ -1262,8 +1262,8 @@ namespace SemiComp_
             // Overrides the corner radius from the library with a fixed value. This must come
             // after SelectCrossSection, which fills r from the selected profile.
             CExcelHelper.WriteDoubleToCell(this, "r", 6);
-            OptionCheckBox2.Checked = false;
-            OptionCheckBox3.Checked = false;
+            StrongBendingRestraintCheck.Checked = false;
+            WeakBendingRestraintCheck.Checked = false;
             WriteScenarioLoads(-376.5, 0, -32, 0, 0, 0, -21, 0, 0);
             WriteScenarioMcrit(double.PositiveInfinity, double.PositiveInfinity);
         }

@@ -14,7 +14,7 @@ namespace SemiComp_ {
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         protected override void Initialize() {
             base.Initialize();
-            Shared.SheetRegistry.TwelfthSheet = this;
+            Shared.SheetRegistry.UtilisationSheet = this;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace SemiComp_
         protected override void Initialize()
         {
             base.Initialize();
-            SheetRegistry.SecondSheet = this;
+            SheetRegistry.MemberCheckSheet = this;
             global::System.Windows.Forms.Application.EnableVisualStyles();
             this.InitializeCachedData();
             this.InitializeControls();
@@ -508,7 +508,7 @@ namespace SemiComp_
         private void WriteUtilisation_to_Cells(List<SCrossSectionLoad_Data> Loading_per_x)
         {
             int SizeOfLoads = Loading_per_x.Count;            
-            Tabelle12 CalcPro_sheet = SheetRegistry.TwelfthSheet;
+            Tabelle12 CalcPro_sheet = SheetRegistry.UtilisationSheet;
             Microsoft.Office.Interop.Excel.Range Range_Util_Result = CalcPro_sheet.get_Range("B133:H193", Type.Missing);
 
             double[,] ValuesToWrite = new double[SizeOfLoads,7];

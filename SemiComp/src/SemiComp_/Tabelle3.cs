@@ -31,7 +31,7 @@ namespace SemiComp_ {
             return indices;
         }
 
-        public void Write_ProfileIndex(int aIndex) {
+        public void Write_SectionTypeIndex(int aIndex) {
             CExcelHelper.WriteIntToCell(this, cells[0], aIndex);
         }
 
@@ -51,7 +51,7 @@ namespace SemiComp_ {
             CExcelHelper.WriteIntToCell(this, cells[4], aIndex);
         }
 
-        public void Write_WEIndex(int aIndex) {
+        public void Write_ScenarioIndex(int aIndex) {
             CExcelHelper.WriteIntToCell(this, cells[5], aIndex);
         }
     }

@@ -84,7 +84,7 @@ namespace Shared {
             }
         }
         
-        internal static global::SemiComp_.Tabelle2 SecondSheet {
+        internal static global::SemiComp_.Tabelle2 MemberCheckSheet {
             get {
                 return _Tabelle2;
             }
@@ -98,7 +98,7 @@ namespace Shared {
             }
         }
         
-        internal static global::SemiComp_.Tabelle12 TwelfthSheet {
+        internal static global::SemiComp_.Tabelle12 UtilisationSheet {
             get {
                 return _Tabelle12;
             }
@@ -219,7 +219,7 @@ namespace Shared {
             }
         }
         
-        internal static global::SemiComp_.Tabelle14 FourteenthSheet {
+        internal static global::SemiComp_.Tabelle14 OutputSheet {
             get {
                 return _Tabelle14;
             }
