@@ -947,9 +947,9 @@ namespace SemiComp_
             //Write Index of the profile size combo box
             SheetRegistry.SelectionStore.Write_LibraryIndex(ProfileSizeCombo.SelectedIndex);
 
-            // Every profile change resets the bimoment cell to -0.5 · t_f as read from the sheet.
-            // For example, t_f = 10 writes B_Ed = -5. Scenarios that need B_Ed = 0 must write it
-            // after selecting the cross-section.
+            // Every profile change resets z_si (B_Ed) to -0.5 · t_f, the cell that holds the section
+            // height, so the load acts on the top face; h = 300 writes B_Ed = -150. Scenarios that
+            // need B_Ed = 0 must write it after selecting the cross-section.
             CExcelHelper.WriteDoubleToCell(this, "B_Ed", CExcelHelper.GetCellValueAsDouble(this, "t_f") * -0.5 );
 
             if (SectionTypeCombo.SelectedIndex == 1 || SectionTypeCombo.SelectedIndex == 2)
@@ -1016,20 +1016,20 @@ namespace SemiComp_
         {
             // GetData for local loading in N, N/mm and kNm
             double normalForce = CExcelHelper.GetCellValueAsDouble(this, "N_Ed") * 1000;
-            double moment_Major = CExcelHelper.GetCellValueAsDouble(this, "My_Ed") * 1000;
-            double moment_Minor = CExcelHelper.GetCellValueAsDouble(this, "Mz_Ed") * 1000;
-            double shear_Minor = CExcelHelper.GetCellValueAsDouble(this, "Vz_Ed") * 1000;
-            double shear_Major = CExcelHelper.GetCellValueAsDouble(this, "Vy_Ed") * 1000;
-            double Eccentricity_Major = CExcelHelper.GetCellValueAsDouble(this, "e_My") * 1000;
-            double Eccentricity_Minor = CExcelHelper.GetCellValueAsDouble(this, "e_Mz") * 1000;
-            double Eccentricity_Shear_Major = CExcelHelper.GetCellValueAsDouble(this, "e_Vz") * 1000;
-            double Eccentricity_Shear_Minor = CExcelHelper.GetCellValueAsDouble(this, "e_Vy") * 1000;
-            // Unlike the other loads, the bimoment is divided by 1000 rather than multiplied. Its
-            // sheet unit therefore scales the other way from the force and moment cells.
-            double bimoment = CExcelHelper.GetCellValueAsDouble(this, "B_Ed") / 1000;
+            double My_right = CExcelHelper.GetCellValueAsDouble(this, "My_Ed") * 1000;
+            double My_left = CExcelHelper.GetCellValueAsDouble(this, "Mz_Ed") * 1000;
+            double qz_Ed = CExcelHelper.GetCellValueAsDouble(this, "Vz_Ed") * 1000;
+            double qy_Ed = CExcelHelper.GetCellValueAsDouble(this, "Vy_Ed") * 1000;
+            double Mz_right = CExcelHelper.GetCellValueAsDouble(this, "e_My") * 1000;
+            double Mz_left = CExcelHelper.GetCellValueAsDouble(this, "e_Mz") * 1000;
+            double Py_Ed = CExcelHelper.GetCellValueAsDouble(this, "e_Vz") * 1000;
+            double Pz_Ed = CExcelHelper.GetCellValueAsDouble(this, "e_Vy") * 1000;
+            // Unlike the loads, z_si is entered in mm, so it is divided by 1000 rather than
+            // multiplied.
+            double zSi = CExcelHelper.GetCellValueAsDouble(this, "B_Ed") / 1000;
 
-            inputData.Set_Loading(normalForce, moment_Minor, moment_Major, Eccentricity_Minor, Eccentricity_Major, 
-                shear_Minor, shear_Major, Eccentricity_Shear_Minor, Eccentricity_Shear_Major, bimoment);
+            inputData.Set_Loading(normalForce, My_left, My_right, Mz_left, Mz_right, 
+                qz_Ed, qy_Ed, Pz_Ed, Py_Ed, zSi);
         }
 
 
@@ -1051,18 +1051,18 @@ namespace SemiComp_
         /// </summary>
         public void GetSystemValues()
         {
-            double Le_localbuckling = CExcelHelper.GetCellValueAsDouble(this, "L_cr");
+            double length = CExcelHelper.GetCellValueAsDouble(this, "L_cr");
             int N_Fork_Boundary = NForkCombo.SelectedIndex;
             // Modulus and strength cells are scaled by 10^6 to go from N/mm² to N/m², consistent
             // with the metre-based dimensions.
-            double E_modulus = CExcelHelper.GetCellValueAsDouble(this, EmbeddedData.ad(2458)) * 1000000; 
-            double G_modulus = CExcelHelper.GetCellValueAsDouble(this, "G_mod") * 1000000;
-            double yield_Strength  = CExcelHelper.GetCellValueAsDouble(this, "fy");
-            double T_ref = CExcelHelper.GetCellValueAsDouble(this, "T_ref");
+            double yield_Strength = CExcelHelper.GetCellValueAsDouble(this, EmbeddedData.ad(2458)) * 1000000; 
+            double E_modulus = CExcelHelper.GetCellValueAsDouble(this, "G_mod") * 1000000;
+            double gamma_M0 = CExcelHelper.GetCellValueAsDouble(this, "fy");
+            double gamma_M1 = CExcelHelper.GetCellValueAsDouble(this, "T_ref");
             string path_LT_file = Convert.ToString(CExcelHelper.GetCellValue(this, "NameAndPath_Inputfile"));
-            bool check_Sasunten = TorsionRestraintCheck.Checked; //Checker if Checkbox is Checked yes/no
-            bool check_Sastark = WeakBendingRestraintCheck.Checked;
-            bool check_Saoben = StrongBendingRestraintCheck.Checked;
+            bool torsion_Restrained = TorsionRestraintCheck.Checked; //Checker if Checkbox is Checked yes/no
+            bool weakBending_Restrained = WeakBendingRestraintCheck.Checked;
+            bool strongBending_Restrained = StrongBendingRestraintCheck.Checked;
 
             // ... Set Mcrit
             if (ManualMcritRadio.Checked == true)    
@@ -1078,8 +1078,8 @@ namespace SemiComp_
                 }
             }
             
-            inputData.SetSystem_properties(E_modulus, G_modulus, Le_localbuckling, N_Fork_Boundary, check_Sasunten, check_Sastark,
-                    check_Saoben, yield_Strength, T_ref);
+            inputData.SetSystem_properties(yield_Strength, E_modulus, length, N_Fork_Boundary, torsion_Restrained, weakBending_Restrained,
+                    strongBending_Restrained, gamma_M0, gamma_M1);
             inputData.SetPathofLTBeam(path_LT_file);
 
         }
@@ -1160,19 +1160,19 @@ namespace SemiComp_
             SteelGradeCombo.SelectedIndex = steelGradeIndex;
         }
 
-        private void WriteScenarioLoads(double normalForce, double shear_Minor, double moment_Minor, double moment_Major,
-            double eccentricity_Shear_Minor, double shear_Major, double eccentricity_Minor, double eccentricity_Major,
-            double eccentricity_Shear_Major)
+        private void WriteScenarioLoads(double normalForce, double qz_Ed, double My_left, double My_right,
+            double Pz_Ed, double qy_Ed, double Mz_left, double Mz_right,
+            double Py_Ed)
         {
             CExcelHelper.WriteDoubleToCell(this, "N_Ed", normalForce);
-            CExcelHelper.WriteDoubleToCell(this, "Vz_Ed", shear_Minor);
-            CExcelHelper.WriteDoubleToCell(this, "Mz_Ed", moment_Minor);
-            CExcelHelper.WriteDoubleToCell(this, "My_Ed", moment_Major);
-            CExcelHelper.WriteDoubleToCell(this, "e_Vy", eccentricity_Shear_Minor);
-            CExcelHelper.WriteDoubleToCell(this, "Vy_Ed", shear_Major);
-            CExcelHelper.WriteDoubleToCell(this, "e_Mz", eccentricity_Minor);
-            CExcelHelper.WriteDoubleToCell(this, "e_My", eccentricity_Major);
-            CExcelHelper.WriteDoubleToCell(this, "e_Vz", eccentricity_Shear_Major);
+            CExcelHelper.WriteDoubleToCell(this, "Vz_Ed", qz_Ed);
+            CExcelHelper.WriteDoubleToCell(this, "Mz_Ed", My_left);
+            CExcelHelper.WriteDoubleToCell(this, "My_Ed", My_right);
+            CExcelHelper.WriteDoubleToCell(this, "e_Vy", Pz_Ed);
+            CExcelHelper.WriteDoubleToCell(this, "Vy_Ed", qy_Ed);
+            CExcelHelper.WriteDoubleToCell(this, "e_Mz", Mz_left);
+            CExcelHelper.WriteDoubleToCell(this, "e_My", Mz_right);
+            CExcelHelper.WriteDoubleToCell(this, "e_Vz", Py_Ed);
         }
 
         private void WriteScenarioMcrit(double mcrit, double mcrZero)
