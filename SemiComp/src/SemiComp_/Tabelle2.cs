@@ -322,12 +322,12 @@ namespace SemiComp_
                 Loading_per_x.Add(auxCS_local);
             }
 
-            SCrossSectionLoad_Data minUtilisation = Loading_per_x[0];
+            SCrossSectionLoad_Data maxUtilisation = Loading_per_x[0];
             foreach (SCrossSectionLoad_Data loadData in Loading_per_x) // finding critical CS in terms of U-Factor
             {
-                if (loadData.Utilisation_Factor > minUtilisation.Utilisation_Factor)
+                if (loadData.Utilisation_Factor > maxUtilisation.Utilisation_Factor)
                 {
-                    minUtilisation = loadData;
+                    maxUtilisation = loadData;
                 }
             }
 
@@ -338,11 +338,11 @@ namespace SemiComp_
             #region Actual Member-Check with "critical CS"
 
             
-            SCrossSectionClasses_Data CS_Class_Data = minUtilisation.CS_Class_Data;
-            int overall_Class = Math.Max(CS_Class_Data.Class_flange, minUtilisation.CS_Class_Data.Class_web);
+            SCrossSectionClasses_Data CS_Class_Data = maxUtilisation.CS_Class_Data;
+            int overall_Class = Math.Max(CS_Class_Data.Class_flange, maxUtilisation.CS_Class_Data.Class_web);
 
             MemberCheck MC_check = new MemberCheck();
-            MC_check.SetProperties(sInputData_local, my_CS_Calc, stclass, overall_Class, minUtilisation.My_Rk, minUtilisation.Mz_Rk, minUtilisation.M_crit);
+            MC_check.SetProperties(sInputData_local, my_CS_Calc, stclass, overall_Class, maxUtilisation.My_Rk, maxUtilisation.Mz_Rk, maxUtilisation.M_crit);
             MC_check.Check_BendingAndCompression();
 
             double U_Eq_08_HS_local = MC_check.CheckLateralBuckling_strongAxis();
@@ -365,27 +365,27 @@ namespace SemiComp_
 
            #region CS Class and Values
 
-            CExcelHelper.WriteDoubleToCell(this, "B23", minUtilisation.CS_Class_Data.Epsilon);
+            CExcelHelper.WriteDoubleToCell(this, "B23", maxUtilisation.CS_Class_Data.Epsilon);
             
             #region Class Web
-            CExcelHelper.WriteDoubleToCell(this, "B27", minUtilisation.CS_Class_Data.ct_w);
-            CExcelHelper.WriteDoubleToCell(this, "B28", minUtilisation.CS_Class_Data.alpha_w);
-            CExcelHelper.WriteDoubleToCell(this, "B35", minUtilisation.CS_Class_Data.psi_web);
+            CExcelHelper.WriteDoubleToCell(this, "B27", maxUtilisation.CS_Class_Data.ct_w);
+            CExcelHelper.WriteDoubleToCell(this, "B28", maxUtilisation.CS_Class_Data.alpha_w);
+            CExcelHelper.WriteDoubleToCell(this, "B35", maxUtilisation.CS_Class_Data.psi_web);
 
-            CExcelHelper.WriteDoubleToCell(this, "B39", minUtilisation.CS_Class_Data.Ctw_max_Cl1);
-            CExcelHelper.WriteDoubleToCell(this, "B40", minUtilisation.CS_Class_Data.Ctw_max_Cl2);
+            CExcelHelper.WriteDoubleToCell(this, "B39", maxUtilisation.CS_Class_Data.Ctw_max_Cl1);
+            CExcelHelper.WriteDoubleToCell(this, "B40", maxUtilisation.CS_Class_Data.Ctw_max_Cl2);
 
-            CExcelHelper.WriteDoubleToCell(this, "B41", minUtilisation.CS_Class_Data.Ctw_max_Cl3);
+            CExcelHelper.WriteDoubleToCell(this, "B41", maxUtilisation.CS_Class_Data.Ctw_max_Cl3);
             #endregion
 
             #region Class Flange
-            CExcelHelper.WriteDoubleToCell(this, "B29", minUtilisation.CS_Class_Data.ct_f);
-            CExcelHelper.WriteDoubleToCell(this, "B30", minUtilisation.CS_Class_Data.alpha_f);
-            CExcelHelper.WriteDoubleToCell(this, "B36", minUtilisation.CS_Class_Data.psi_flange);
+            CExcelHelper.WriteDoubleToCell(this, "B29", maxUtilisation.CS_Class_Data.ct_f);
+            CExcelHelper.WriteDoubleToCell(this, "B30", maxUtilisation.CS_Class_Data.alpha_f);
+            CExcelHelper.WriteDoubleToCell(this, "B36", maxUtilisation.CS_Class_Data.psi_flange);
 
-            CExcelHelper.WriteDoubleToCell(this, EmbeddedData.GetString(4144), minUtilisation.CS_Class_Data.Ctf_max_Cl1);
-            CExcelHelper.WriteDoubleToCell(this, EmbeddedData.GetString(4151), minUtilisation.CS_Class_Data.Ctf_max_Cl2);
-            CExcelHelper.WriteDoubleToCell(this, EmbeddedData.GetString(4158), minUtilisation.CS_Class_Data.Ctf_max_Cl3);
+            CExcelHelper.WriteDoubleToCell(this, EmbeddedData.GetString(4144), maxUtilisation.CS_Class_Data.Ctf_max_Cl1);
+            CExcelHelper.WriteDoubleToCell(this, EmbeddedData.GetString(4151), maxUtilisation.CS_Class_Data.Ctf_max_Cl2);
+            CExcelHelper.WriteDoubleToCell(this, EmbeddedData.GetString(4158), maxUtilisation.CS_Class_Data.Ctf_max_Cl3);
             #endregion
 
             CExcelHelper.WriteDoubleToCell(this, "B42", overall_Class);
