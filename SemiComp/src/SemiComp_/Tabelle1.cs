@@ -668,13 +668,13 @@ namespace SemiComp_
                 // so row i of the list reads element [i + 1, 1].
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
-                string[] hotRolled = new string[120];
+                string[] profileNames = new string[120];
                 for (int i = 0; i < 120; i++)
                 {
-                    hotRolled[i] = Convert.ToString(objValues[i + 1, 1]);
+                    profileNames[i] = Convert.ToString(objValues[i + 1, 1]);
                 }
 
-                ProfileSizeCombo.DataSource = hotRolled;
+                ProfileSizeCombo.DataSource = profileNames;
                 ProfileSizeCombo.SelectedIndex = 0;
             }
             else if (SectionTypeCombo.SelectedIndex == 1 && FinishingCombo.SelectedIndex == 0)
@@ -685,15 +685,15 @@ namespace SemiComp_
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
 
-                string[] Table111 = new string[112];
+                string[] profileNames = new string[112];
                 for (int i = 0; i < 112; i++)
                 {
                     // Each library entry is passed through a format string before it is shown in
                     // the profile list.
-                    Table111[i] = String.Format(EmbeddedData.ad(2887), Convert.ToString(objValues[i + 1, 1]));
+                    profileNames[i] = String.Format(EmbeddedData.ad(2887), Convert.ToString(objValues[i + 1, 1]));
                 }
 
-                ProfileSizeCombo.DataSource = Table111;
+                ProfileSizeCombo.DataSource = profileNames;
                 ProfileSizeCombo.SelectedIndex = 0;
             }
             else if (SectionTypeCombo.SelectedIndex == 1 && FinishingCombo.SelectedIndex == 1)
@@ -704,13 +704,13 @@ namespace SemiComp_
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
 
-                string[] ColdTableDIN = new string[164];
+                string[] profileNames = new string[164];
                 for (int i = 0; i < 164; i++)
                 {
-                    ColdTableDIN[i] = String.Format(EmbeddedData.ad(2887), Convert.ToString(objValues[i + 1, 1]));
+                    profileNames[i] = String.Format(EmbeddedData.ad(2887), Convert.ToString(objValues[i + 1, 1]));
                 }
 
-                ProfileSizeCombo.DataSource = ColdTableDIN;
+                ProfileSizeCombo.DataSource = profileNames;
                 ProfileSizeCombo.SelectedIndex = 0;
             }
             else if (SectionTypeCombo.SelectedIndex == 2 && FinishingCombo.SelectedIndex == 0)
@@ -721,13 +721,13 @@ namespace SemiComp_
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
 
-                string[] Table112 = new string[106];
+                string[] profileNames = new string[106];
                 for (int i = 0; i < 106; i++)
                 {
-                    Table112[i] = String.Format(EmbeddedData.ad(2932), Convert.ToString(objValues[i + 1, 1]));
+                    profileNames[i] = String.Format(EmbeddedData.ad(2932), Convert.ToString(objValues[i + 1, 1]));
                 }
 
-                ProfileSizeCombo.DataSource = Table112;
+                ProfileSizeCombo.DataSource = profileNames;
                 ProfileSizeCombo.SelectedIndex = 0;
             }
             else if (SectionTypeCombo.SelectedIndex == 2 && FinishingCombo.SelectedIndex == 1)
@@ -738,13 +738,13 @@ namespace SemiComp_
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
 
-                string[] Table092 = new string[142];
+                string[] profileNames = new string[142];
                 for (int i = 0; i < 142; i++)
                 {
-                    Table092[i] = String.Format(EmbeddedData.ad(2932), Convert.ToString(objValues[i + 1, 1]));
+                    profileNames[i] = String.Format(EmbeddedData.ad(2932), Convert.ToString(objValues[i + 1, 1]));
                 }
 
-                ProfileSizeCombo.DataSource = Table092;
+                ProfileSizeCombo.DataSource = profileNames;
                 ProfileSizeCombo.SelectedIndex = 0;
             }
             else if (SectionTypeCombo.SelectedIndex == 3 && FinishingCombo.SelectedIndex == 0)
@@ -755,13 +755,13 @@ namespace SemiComp_
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
 
-                string[] Table122 = new string[220];
+                string[] profileNames = new string[220];
                 for (int i = 0; i < 220; i++)
                 {
-                    Table122[i] = String.Format(EmbeddedData.ad(2977), Convert.ToString(objValues[i + 1, 1]));
+                    profileNames[i] = String.Format(EmbeddedData.ad(2977), Convert.ToString(objValues[i + 1, 1]));
                 }
 
-                ProfileSizeCombo.DataSource = Table122;
+                ProfileSizeCombo.DataSource = profileNames;
                 ProfileSizeCombo.SelectedIndex = 0;
             }
             else if (SectionTypeCombo.SelectedIndex == 3 && FinishingCombo.SelectedIndex == 1)
@@ -772,13 +772,13 @@ namespace SemiComp_
                 objValues = (Object[,])range.get_Value(Type.Missing);
 
 
-                string[] Table123 = new string[221];
+                string[] profileNames = new string[221];
                 for (int i = 0; i < 221; i++)
                 {
-                    Table123[i] = String.Format(EmbeddedData.ad(2977), Convert.ToString(objValues[i + 1, 1]));
+                    profileNames[i] = String.Format(EmbeddedData.ad(2977), Convert.ToString(objValues[i + 1, 1]));
                 }
 
-                ProfileSizeCombo.DataSource = Table123;
+                ProfileSizeCombo.DataSource = profileNames;
                 ProfileSizeCombo.SelectedIndex = 0;
             }
             else
